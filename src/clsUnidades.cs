@@ -1,0 +1,52 @@
+using System.Data.SqlClient;
+
+namespace solutions
+{
+    class clsUnidades : SolutionsDB
+    {
+        bool getDataItems = false;
+
+		private string m_unidad;
+		private string m_unidadReci;
+		public string unidadReci
+		{
+			get { return m_unidadReci; }
+			set { m_unidadReci = value;}
+		}
+		public string Unidad
+		{
+			get { return m_unidad; }
+			set { m_unidad = value; }
+		}
+
+		public clsUnidades() {}
+
+        /// <summary>
+        /// Copies UNIUNIDAD into Unidad when a row matches unidadReci exactly. The result flag is a
+        /// field, so once a lookup succeeds, later calls on the same object also return true.
+        /// </summary>
+        public bool getUnidad()
+        {
+            SqlConnection objConn = new SqlConnection();
+            objConn = GetSolutionsCnn();
+            objConn.Open();
+
+
+            SqlCommand objCmd = objConn.CreateCommand();
+
+            objCmd.CommandText = "Select * from unidades where UNIUNIDAD= @unidad";
+            // Null unidadReci is sent as an empty string.
+            objCmd.Parameters.AddWithValue("@unidad", m_unidadReci ?? "");
+            SqlDataReader dr = objCmd.ExecuteReader();
+            if (dr.Read())
+            {
+                Unidad = dr["UNIUNIDAD"].ToString();
+                getDataItems = true;
+            }
+            objConn.Close();
+            return getDataItems;
+        }
+
+        
+    }
+}
