@@ -59,3 +59,19 @@ public class MainForm : Form
         this.Invalidate();
     }
 }
+
+namespace solutions
+{
+    static class Program
+    {
+        /// <summary>
+        /// Starts the program on the main menu.
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.Run(new MainM());
+        }
+    }
+}

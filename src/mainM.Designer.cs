@@ -181,6 +181,7 @@ namespace solutions
             this.salitToolStripMenuItem.Name = "salitToolStripMenuItem";
             this.salitToolStripMenuItem.Size = new System.Drawing.Size(280, 34);
             this.salitToolStripMenuItem.Text = "Salir";
+            this.salitToolStripMenuItem.Click += new System.EventHandler(this.salitToolStripMenuItem_Click);
             // 
             // txtUser
             // 

@@ -42,8 +42,8 @@ namespace solutions
 
         private void personalToolStripMenuItem_Click(object sender, EventArgs e)
         {
-
-            
+            frmEmploeey frm = new frmEmploeey();
+            frm.Show();
         }
 
         private void ordenDeCompraSusFacturasToolStripMenuItem_Click(object sender, EventArgs e)
@@ -56,6 +56,11 @@ namespace solutions
      
 
         
+
+        private void salitToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
 
         private void btnAcep_Click(object sender, EventArgs e)
         {
