@@ -185,6 +185,7 @@ namespace solutions
             // 
             // txtUser
             // 
+            this.txtUser.AutoSize = false;
             this.txtUser.Font = new System.Drawing.Font("Segoe UI", 9F);
             this.txtUser.Name = "txtUser";
             this.txtUser.ReadOnly = true;
