@@ -113,7 +113,7 @@ namespace solutions
             da.InsertCommand = new SqlCommand(sql, objConn);
             SqlParameterCollection param = da.InsertCommand.Parameters;
             param.Add("@rncNumber", SqlDbType.Char, 0, "RNC Cliente");
-            param.Add("@rncCompanyName", SqlDbType.Int, 0, "Nombre Compania");
+            param.Add("@rncCompanyName", SqlDbType.Char, 0, "Nombre Compania");
 
 
             // Create the Update command.
@@ -122,7 +122,7 @@ namespace solutions
             da.UpdateCommand = new SqlCommand(sql, objConn);
             param = da.UpdateCommand.Parameters;
             param.Add("@rncNumber", SqlDbType.Char, 0, "RNC Cliente");
-            param.Add("@rncCompanyName", SqlDbType.Int, 0, "Nombre Compania");
+            param.Add("@rncCompanyName", SqlDbType.Char, 0, "Nombre Compania");
             SqlParameter p1 = param.Add("@rncNumber_old", SqlDbType.Char,
                 0, "RNC Cliente");
             // Uses the number as first loaded, so a row renamed in the grid still matches its

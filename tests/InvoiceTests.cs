@@ -1,0 +1,116 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using Xunit;
+
+namespace solutions.Tests
+{
+    public class InvoiceTests
+    {
+        static readonly string Key = DateTime.Now.Ticks.ToString().Substring(8);
+
+        /// <summary>A new item (with its own department, ITBIS 18%) of the given price and stock.</summary>
+        static string NewItem(string suffix, decimal price, decimal stock)
+        {
+            string item = "INV" + Key + suffix;
+            TestSupport.Sql("INSERT INTO CatalogDepartment (CATADESCRI, CATATAX) VALUES (@p0, 18)", item);
+            object cata = TestSupport.Sql("SELECT CATAREFE FROM CatalogDepartment WHERE CATADESCRI = @p0", item);
+            TestSupport.Sql("INSERT INTO Items (ITEMNUMBER, ITEMDESCRI, ITEMQUANTITY, ITEMPRICE, ITEMCATALOG) VALUES (@p0, @p1, @p2, @p3, @p4)",
+                item, "Articulo " + suffix, stock, price, cata);
+            return item;
+        }
+
+        static object Next(int type) => TestSupport.Sql("SELECT INVSEFACTURA FROM InvoiceCSecu WHERE INVSETYPE = @p0", type);
+        static decimal Stock(string item) => Convert.ToDecimal(TestSupport.Sql("SELECT ITEMQUANTITY FROM Items WHERE ITEMNUMBER = @p0", item));
+        static void Set(Form f, string name, string text) => TestSupport.Find<TextBox>(f, name).Text = text;
+        static string Get(Form f, string name) => TestSupport.Find<TextBox>(f, name).Text;
+        static int Click(Form f, string name) => TestSupport.ClosingMessageBoxes(() => TestSupport.Find<Button>(f, name).PerformClick());
+
+        static int AddLine(Form f, string item, string qty)
+        {
+            Set(f, "txtArticulo", item);
+            Set(f, "txtCantidad", qty);
+            return Click(f, "btnAgregar");
+        }
+
+        [Fact]
+        public void ConsumerInvoicePaidInFull()
+        {
+            string a = NewItem("A1", 100, 10), b = NewItem("B1", 50, 5);
+            TestSupport.Sql("INSERT INTO ItemSpecial (ITESITEM, ITESSTARTDATE, ITESENDDATE, ITESDATE, ITESQTY, ITESPRICE, ITESCONDITION) VALUES (@p0, @p1, @p2, @p1, 1, 40, 1)",
+                b, DateTime.Today.AddDays(-1), DateTime.Today.AddDays(1));
+            string number = (string)Next(2);
+            using (frmInvoice form = new frmInvoice())
+            {
+                form.Show();
+                Set(form, "txtTipo", "2");
+                Set(form, "txtCliente", "Juan Perez");
+                Assert.Equal(0, AddLine(form, a, "2") + AddLine(form, b, "1"));
+                Assert.Equal("240.00", Get(form, "txtSubtotal"));
+                Assert.Equal("43.20", Get(form, "txtItbis"));
+                Assert.Equal("283.20", Get(form, "txtTotal"));
+                Set(form, "txtPago", "283.20");
+                Assert.Equal(0, Click(form, "btnFacturar"));
+                Assert.Equal(number, Get(form, "txtFactura"));
+                Assert.Equal("283.20", Get(form, "txtPagado"));
+                Assert.Equal("0.00", Get(form, "txtBalance"));
+            }
+            Assert.Equal(clsStringInvoice.convers(number, 3), Next(2));
+            Assert.Equal(8m, Stock(a));
+            Assert.Equal(4m, Stock(b));
+            Assert.Equal("Contado", TestSupport.Sql("SELECT INVCHSTATUS FROM InvoiceCustH WHERE INVCHINVOICE = @p0", number));
+            Assert.Equal(40m, Convert.ToDecimal(TestSupport.Sql("SELECT INVCPRICE FROM InvoiceCustD WHERE INVCINVOICE = @p0 AND INVCITEM = @p1", number, b)));
+            Assert.Equal(283.2m, Convert.ToDecimal(TestSupport.Sql("SELECT SUM(INVPPAYMENT) FROM InvoiceCpayments WHERE INVPINVOICE = @p0", number)));
+        }
+
+        [Fact]
+        public void FiscalInvoiceNeedsRncAndSavesNewOne()
+        {
+            string a = NewItem("A2", 100, 10), rnc = "R" + Key;
+            string number = (string)Next(1);
+            using (frmInvoice form = new frmInvoice())
+            {
+                form.Show();
+                Set(form, "txtTipo", "1");
+                AddLine(form, a, "1");
+                Set(form, "txtPago", "50");
+                Assert.Equal(1, Click(form, "btnFacturar"));
+                Assert.Equal(number, Next(1));
+                Set(form, "txtRnc", rnc);
+                Assert.Equal(1, Click(form, "btnRnc"));
+                Set(form, "txtCompania", "Empresa " + Key);
+                Assert.Equal(0, Click(form, "btnFacturar"));
+                Assert.Equal(number, Get(form, "txtFactura"));
+                Assert.Equal("68.00", Get(form, "txtBalance"));
+            }
+            Assert.Equal(clsStringInvoice.convers(number, 3), Next(1));
+            Assert.Equal("Empresa " + Key, TestSupport.Sql("SELECT RNCCOMPANY FROM Rnc WHERE RNCNUMBER = @p0", rnc));
+            Assert.Equal("Credito", TestSupport.Sql("SELECT INVCHSTATUS FROM InvoiceCustH WHERE INVCHINVOICE = @p0 AND INVCHRNC = @p1", number, rnc));
+            Assert.Equal(9m, Stock(a));
+        }
+
+        [Fact]
+        public void WrongEntriesGetMessageAndNothingIsMade()
+        {
+            string a = NewItem("A3", 10, 10);
+            object number = Next(2);
+            using (frmInvoice form = new frmInvoice())
+            {
+                form.Show();
+                Set(form, "txtTipo", "9");
+                Assert.Equal(1, Click(form, "btnTipo"));
+                Set(form, "txtTipo", "2");
+                Assert.Equal(1, AddLine(form, "NO" + Key, "1"));
+                Assert.Equal(1, AddLine(form, a, "x"));
+                DataTable lines = (DataTable)TestSupport.Find<DataGridView>(form, "dgvLineas").DataSource;
+                Assert.Equal(0, lines.Rows.Count);
+                Assert.Equal(0, AddLine(form, a, "1"));
+                Set(form, "txtPago", "");
+                Assert.Equal(1, Click(form, "btnFacturar"));
+                Assert.Equal(1, lines.Rows.Count);
+            }
+            Assert.Equal(number, Next(2));
+            Assert.Equal(10m, Stock(a));
+        }
+    }
+}
