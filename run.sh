@@ -18,9 +18,6 @@ if [ -z "$DISPLAY" ]; then
 fi
 trap 'kill $pids 2> /dev/null' EXIT
 for i in $(seq 50); do (echo > /dev/tcp/127.0.0.1/1433) 2> /dev/null && break; sleep 0.2; done
-# The web shop's setting: C:/solutionesDRCnn.xml is the folder "C:" here under MONO_IOMAP=all.
-mkdir -p C:
-echo '<ConnectionWebSite>Data Source=127.0.0.1,1433;Initial Catalog=storedb;User ID=sa;Password=sa</ConnectionWebSite>' > C:/solutionesDRCnn.xml
 export MONO_IOMAP=all
 if [ "$mode" = test ]; then
     set +e
@@ -30,4 +27,7 @@ if [ "$mode" = test ]; then
         { read t e f s && echo "$((t - e - f - s)) passed, $((e + f)) failed, $s skipped"; }
     exit $rc
 fi
+# The web shop's setting: C:/solutionesDRCnn.xml is the folder "C:" in this folder under MONO_IOMAP=all.
+mkdir -p C:
+echo '<ConnectionWebSite>Data Source=127.0.0.1,1433;Initial Catalog=storedb;User ID=sa;Password=sa</ConnectionWebSite>' > C:/solutionesDRCnn.xml
 mono src/bin/Debug/net48/solutions.exe

@@ -27,7 +27,7 @@ namespace solutions
                 // The caller's pITEMTIPO is replaced here, so @ITEMTIPO is always sent as "NO" for
                 // updates, whatever value was passed in.
                 pITEMTIPO = "NO";
-                string cnnmsqlx = "Data Source=db.example;Initial Catalog=storedb;User ID=<db-user>;Password=<db-password>";
+                string cnnmsqlx = GetConnectionString();
                 try
                 {
 
@@ -224,7 +224,7 @@ namespace solutions
                                    String pITEMUNIVENTA, String pITEMUNICOMPRA, String pITEMTIPO)
             {
 
-            string cnnmsqlx = "Data Source=db.example;Initial Catalog=storedb;User ID=<db-user>;Password=<db-password>";
+            string cnnmsqlx = GetConnectionString();
 
             try
                 {
@@ -405,7 +405,7 @@ namespace solutions
     /// </summary>
     public string DeleItem(string  pItemNumber)
             {
-            string cnnmsqlx = "Data Source=db.example;Initial Catalog=storedb;User ID=<db-user>;Password=<db-password>";
+            string cnnmsqlx = GetConnectionString();
                 try
                 {
 
