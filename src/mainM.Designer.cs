@@ -185,7 +185,6 @@ namespace solutions
             // 
             // txtUser
             // 
-            this.txtUser.AutoSize = false;
             this.txtUser.Font = new System.Drawing.Font("Segoe UI", 9F);
             this.txtUser.Name = "txtUser";
             this.txtUser.ReadOnly = true;

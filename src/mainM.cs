@@ -16,6 +16,8 @@ namespace solutions
             // clsGetUser.userName must already be set, because checkUser looks up the user by this
             // same value.
             txtUser.Text = clsGetUser.userName;
+            // Under Mono the hosted box is left 1 pixel wide until it is sized after its text is set.
+            txtUser.Size = new System.Drawing.Size(148, 33);
             // The designer creates this drop-down disabled, and it becomes usable only here.
             toolStripMian.Enabled = true;
             checkUser();
