@@ -27,14 +27,7 @@ namespace solutions.Tests
         /// <summary>Like TestSupport.Sql, on the web shop's database storedb.</summary>
         static object Store(string sql, params object[] values)
         {
-            using (SqlConnection cnn = new SqlConnection(StoreCnn()))
-            {
-                SqlCommand cmd = new SqlCommand(sql, cnn);
-                for (int i = 0; i < values.Length; i++)
-                    cmd.Parameters.AddWithValue("@p" + i, values[i]);
-                cnn.Open();
-                return cmd.ExecuteScalar();
-            }
+            return TestSupport.SqlOn(new SqlConnection(StoreCnn()), sql, values);
         }
 
         static DataRow AddItem(Form form, string item, string unit, object price)

@@ -18,7 +18,13 @@ namespace solutions.Tests
         /// <summary>Runs sql with @p0, @p1, … bound to values and returns the first column of the first row.</summary>
         public static object Sql(string sql, params object[] values)
         {
-            using (SqlConnection cnn = new SolutionsDB().GetSolutionsCnn())
+            return SqlOn(new SolutionsDB().GetSolutionsCnn(), sql, values);
+        }
+
+        /// <summary>Like Sql, on the given connection (closed when done).</summary>
+        public static object SqlOn(SqlConnection connection, string sql, params object[] values)
+        {
+            using (SqlConnection cnn = connection)
             {
                 SqlCommand cmd = new SqlCommand(sql, cnn);
                 for (int i = 0; i < values.Length; i++)
