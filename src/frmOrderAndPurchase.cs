@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 
 namespace solutions
@@ -21,12 +19,6 @@ namespace solutions
         // lines are shown (0 for none).
         private int mOrder;
         private int mInvoice;
-
-        // Mono's DataGridView leaves this flag set when the user clicks away from the row for
-        // adding; the grid then shows its last real row as that row. It is cleared before binding
-        // (the field does not exist on .NET, where nothing is done).
-        private static readonly FieldInfo newRowEditing =
-            typeof(DataGridView).GetField("new_row_editing", BindingFlags.NonPublic | BindingFlags.Instance);
 
         public frmOrderAndPurchase()
         {
@@ -56,12 +48,12 @@ namespace solutions
             order = new clsOrders(pOrder);
             order.getOrderData();
             mOrder = order.clsORDEREFE;
-            bind(gridOrder, order.rtnDs.Tables["Table"]);
+            gridOrder.DataSource = order.rtnDs.Tables["Table"];
             clsVendor vendor = new clsVendor(order.clsORDEVENDOR);
             lblVendor.Text = vendor.getVendor() ? vendor.vendorName : "";
             orderDetails = new clsOrderDetails(pOrder);
             orderDetails.getOrderDetailsData();
-            bind(gridOrderDetails, orderDetails.tblOrderD);
+            gridOrderDetails.DataSource = orderDetails.tblOrderD;
             searchInvoices();
         }
 
@@ -70,7 +62,7 @@ namespace solutions
             invoice = new clsInvoice { proOrder = mOrder };
             invoice.getInvoiceData();
             mInvoice = -1;
-            bind(gridInvoice, invoice.tbl);
+            gridInvoice.DataSource = invoice.tbl;
             gridInvoice_SelectionChanged(null, EventArgs.Empty);
         }
 
@@ -85,9 +77,33 @@ namespace solutions
             {
                 invoiceDetails = new clsInvoiceDetails(mInvoice);
                 invoiceDetails.getInvoiceDetails();
-                bind(gridInvoiceDetails, invoiceDetails.tbl);
+                gridInvoiceDetails.DataSource = invoiceDetails.tbl;
             }
             catch (Exception ex) { MessageBox.Show(ex.Message); }
+        }
+
+        // The grids' own new row is off (Mono's grid commits a blank row each time it is entered):
+        // these buttons add a row with its defaults to the grid's table.
+        private void btnAddOrder_Click(object sender, EventArgs e)
+        {
+            addRow(gridOrder, "tORDEREFE", 0, "tORDEDATE", DateTime.Now, "tORDEUSER", clsGetUser.userName);
+        }
+
+        private void btnAddOrderDetails_Click(object sender, EventArgs e)
+        {
+            addRow(gridOrderDetails, "Fecha Orden", DateTime.Now, "Recibido Hoy", 0);
+        }
+
+        private void btnAddInvoice_Click(object sender, EventArgs e)
+        {
+            if (mOrder == 0) MessageBox.Show("Busque una orden guardada primero");
+            else addRow(gridInvoice, "Numero Orden", mOrder, "Fecha Factura", DateTime.Now, "Usuario Creador", clsGetUser.userName);
+        }
+
+        private void btnAddInvoiceDetails_Click(object sender, EventArgs e)
+        {
+            if (mInvoice <= 0) MessageBox.Show("Seleccione una factura guardada");
+            else addRow(gridInvoiceDetails, "Numero Factura", mInvoice);
         }
 
         private void btnGuardar_Click(object sender, EventArgs e)
@@ -99,14 +115,7 @@ namespace solutions
             }
             try
             {
-                DataTable tblOrder = endEdit(gridOrder);
-                foreach (DataRow r in tblOrder.Select(null, null, DataViewRowState.Added))
-                {
-                    r["tORDEREFE"] = 0;
-                    if (r["tORDEDATE"] == DBNull.Value) r["tORDEDATE"] = DateTime.Now;
-                    if (r["tORDEUSER"].ToString().Trim() == "") r["tORDEUSER"] = clsGetUser.userName;
-                }
-                clsUpdateOrders updOrder = new clsUpdateOrders(order.rtDa, tblOrder);
+                clsUpdateOrders updOrder = new clsUpdateOrders(order.rtDa, endEdit(gridOrder));
                 updOrder.getUpdateData();
                 int number = updOrder.clsReturnOrder > 0 ? updOrder.clsReturnOrder : mOrder;
                 if (number == 0)
@@ -116,7 +125,7 @@ namespace solutions
                 }
 
                 // What "Recibido Hoy" adds: a new line's value, a changed line's difference. Stock
-                // is raised once the lines are saved.
+                // is raised once the lines are saved; new lines take the number of a new order.
                 DataTable tblLines = endEdit(gridOrderDetails);
                 List<KeyValuePair<string, decimal>> received = new List<KeyValuePair<string, decimal>>();
                 foreach (DataRow r in tblLines.Rows)
@@ -125,8 +134,6 @@ namespace solutions
                     if (r.RowState == DataRowState.Added)
                     {
                         r["Numero Orden"] = number;
-                        if (r["Fecha Orden"] == DBNull.Value) r["Fecha Orden"] = DateTime.Now;
-                        if (r["Recibido Hoy"] == DBNull.Value) r["Recibido Hoy"] = 0;
                         added = quantity(r["Recibido Hoy"]);
                     }
                     else if (r.RowState == DataRowState.Modified)
@@ -153,13 +160,7 @@ namespace solutions
             }
             try
             {
-                foreach (DataRow r in endEdit(gridInvoice).Select(null, null, DataViewRowState.Added))
-                {
-                    r["Numero Orden"] = mOrder;
-                    if (r["Fecha Factura"] == DBNull.Value) r["Fecha Factura"] = DateTime.Now;
-                    if (r["Usuario Creador"].ToString().Trim() == "") r["Usuario Creador"] = clsGetUser.userName;
-                }
-                new clsInvoiceUpdate(invoice.tbl);
+                new clsInvoiceUpdate(endEdit(gridInvoice));
                 searchInvoices();
             }
             catch (Exception ex) { MessageBox.Show(ex.Message); }
@@ -174,36 +175,35 @@ namespace solutions
             }
             try
             {
-                foreach (DataRow r in endEdit(gridInvoiceDetails).Select(null, null, DataViewRowState.Added))
-                    r["Numero Factura"] = mInvoice;
-                invoiceDetails.updateInvoiceDetails(invoiceDetails.tbl);
+                invoiceDetails.updateInvoiceDetails(endEdit(gridInvoiceDetails));
                 invoiceDetails.getInvoiceDetails();
-                bind(gridInvoiceDetails, invoiceDetails.tbl);
+                gridInvoiceDetails.DataSource = invoiceDetails.tbl;
             }
             catch (Exception ex) { MessageBox.Show(ex.Message); }
         }
 
-        private void bind(DataGridView grid, DataTable tbl)
+        private static void addRow(DataGridView grid, params object[] namesAndValues)
         {
-            grid.DataSource = null;
-            if (newRowEditing != null) newRowEditing.SetValue(grid, false);
-            grid.DataSource = tbl;
+            DataTable tbl = grid.DataSource as DataTable;
+            if (tbl == null) return;
+            DataRow r = tbl.NewRow();
+            for (int i = 0; i < namesAndValues.Length; i += 2) r[(string)namesAndValues[i]] = namesAndValues[i + 1];
+            tbl.Rows.Add(r);
         }
 
-        /// <summary>
-        /// Commits the grid's pending cell and row to its table, drops the rows left blank (Mono's
-        /// grid commits its row for adding when the user clicks away), and returns the table.
-        /// </summary>
+        /// <summary>Commits the grid's pending cell and row to its table and returns the table.</summary>
         private DataTable endEdit(DataGridView grid)
         {
             grid.EndEdit();
             DataTable tbl = (DataTable)grid.DataSource;
             BindingContext[tbl].EndCurrentEdit();
-            bind(grid, null);
-            foreach (DataRow r in tbl.Select(null, null, DataViewRowState.Added))
-                if (r.ItemArray.All(v => v == DBNull.Value)) tbl.Rows.Remove(r);
-            bind(grid, tbl);
             return tbl;
+        }
+
+        /// <summary>Mono's grid takes no focus when clicked, so Delete and the arrow keys would not reach it.</summary>
+        private void grid_MouseDown(object sender, MouseEventArgs e)
+        {
+            ((DataGridView)sender).Focus();
         }
 
         private static decimal quantity(object value)

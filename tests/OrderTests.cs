@@ -27,16 +27,16 @@ namespace solutions.Tests
 
         private static int Lines(int order) => Convert.ToInt32(TestSupport.Sql("SELECT COUNT(*) FROM OrderDetails WHERE ORDDORDERNUMBER = @p0", order));
 
-        private static DataTable Grid(Form form, string name) => (DataTable)TestSupport.Find<DataGridView>(form, name).DataSource;
-
-        private static void AddRow(DataTable tbl, params object[] namesAndValues)
-        {
-            DataRow r = tbl.NewRow();
-            for (int i = 0; i < namesAndValues.Length; i += 2) r[(string)namesAndValues[i]] = namesAndValues[i + 1];
-            tbl.Rows.Add(r);
-        }
+        private static DataTable Grid(Form form, string name) => (DataTable)TestSupport.Find<DataGridView>(form, "grid" + name).DataSource;
 
         private static int Click(Form form, string button) => TestSupport.ClosingMessageBoxes(() => TestSupport.Find<Button>(form, button).PerformClick());
+
+        private static void AddRow(Form form, string grid, params object[] values)
+        {
+            Assert.Equal(0, Click(form, "btnAdd" + grid));
+            DataRow r = Grid(form, grid).Rows.Cast<DataRow>().Last();
+            for (int i = 0; i < values.Length; i += 2) r[(string)values[i]] = values[i + 1];
+        }
 
         private static void Search(Form form, object order)
         {
@@ -44,13 +44,13 @@ namespace solutions.Tests
             Assert.Equal(0, Click(form, "btnBuscar"));
         }
 
-        // A new order as a user enters it (Buscar 0, header, a line per item, 2 of item1 received); returns its number.
+        // Buscar 0, Agregar a header and a line per item (2 of item1 received), Guardar; returns the number.
         private static int NewOrder(Form form, int vendor, string item1, string item2)
         {
             Search(form, 0);
-            AddRow(Grid(form, "gridOrder"), "tORDEDATEWANT", DateTime.Today.AddDays(7), "tORDEVENDOR", vendor);
-            AddRow(Grid(form, "gridOrderDetails"), "Codigo Articulo", item1, "Cantidad Ordenada", 6, "Costo Orden", 40, "Recibido Hoy", 2);
-            AddRow(Grid(form, "gridOrderDetails"), "Codigo Articulo", item2, "Cantidad Ordenada", 4, "Costo Orden", 25);
+            AddRow(form, "Order", "tORDEDATEWANT", DateTime.Today.AddDays(7), "tORDEVENDOR", vendor);
+            AddRow(form, "OrderDetails", "Codigo Articulo", item1, "Cantidad Ordenada", 6, "Costo Orden", 40, "Recibido Hoy", 2);
+            AddRow(form, "OrderDetails", "Codigo Articulo", item2, "Cantidad Ordenada", 4, "Costo Orden", 25);
             Assert.Equal(0, Click(form, "btnGuardar"));
             return int.Parse(TestSupport.Find<TextBox>(form, "txtOrder").Text);
         }
@@ -81,7 +81,7 @@ namespace solutions.Tests
                 string a = NewItem(), b = NewItem();
                 int order = NewOrder(form, NewVendor(Key()), a, b);
                 Search(form, order);
-                Func<string, DataRow> line = item => Grid(form, "gridOrderDetails").Select("[Codigo Articulo] = '" + item + "'").Single();
+                Func<string, DataRow> line = item => Grid(form, "OrderDetails").Select("[Codigo Articulo] = '" + item + "'").Single();
                 line(a)["Recibido Hoy"] = 5;
                 line(b)["Recibido Hoy"] = 3;
                 Assert.Equal(0, Click(form, "btnGuardar"));
@@ -104,21 +104,21 @@ namespace solutions.Tests
             {
                 form.Show();
                 order = NewOrder(form, vendor, a, b);
-                AddRow(Grid(form, "gridInvoice"), "Codigo Vendedor", vendor, "Recibido Por", "Ana", "Total Facturado", 340,
+                AddRow(form, "Invoice", "Codigo Vendedor", vendor, "Recibido Por", "Ana", "Total Facturado", 340,
                     "Total Impuestos", 61.2, "Descuetos", 0, "Factura Vendedor", vendorInvoice);
                 Assert.Equal(0, Click(form, "btnGuardarFactura"));
                 invoice = Convert.ToInt32(TestSupport.Sql("SELECT INVOREFE FROM invoice WHERE INVOVENINVONU = @p0", vendorInvoice));
                 Assert.Equal(order, Convert.ToInt32(TestSupport.Sql("SELECT INVOORDER FROM invoice WHERE INVOREFE = @p0", invoice)));
-                AddRow(Grid(form, "gridInvoiceDetails"), "Codigo Articulo", a, "Costo Articulo", 40, "Cantidad Recivida", 6, "Impuestos", 43.2);
-                AddRow(Grid(form, "gridInvoiceDetails"), "Codigo Articulo", b, "Costo Articulo", 25, "Cantidad Recivida", 4, "Impuestos", 18);
+                AddRow(form, "InvoiceDetails", "Codigo Articulo", a, "Costo Articulo", 40, "Cantidad Recivida", 6, "Impuestos", 43.2);
+                AddRow(form, "InvoiceDetails", "Codigo Articulo", b, "Costo Articulo", 25, "Cantidad Recivida", 4, "Impuestos", 18);
                 Assert.Equal(0, Click(form, "btnGuardarDetalle"));
             }
             using (frmOrderAndPurchase form = new frmOrderAndPurchase())
             {
                 form.Show();
                 Search(form, order);
-                Assert.Equal(invoice, Convert.ToInt32(Grid(form, "gridInvoice").Rows.Cast<DataRow>().Single()["Codigo Factuta"]));
-                DataRow[] lines = Grid(form, "gridInvoiceDetails").Rows.Cast<DataRow>().ToArray();
+                Assert.Equal(invoice, Convert.ToInt32(Grid(form, "Invoice").Rows.Cast<DataRow>().Single()["Codigo Factuta"]));
+                DataRow[] lines = Grid(form, "InvoiceDetails").Rows.Cast<DataRow>().ToArray();
                 Assert.Equal(new[] { a, b }, lines.Select(r => r["Codigo Articulo"].ToString()).OrderBy(s => s == b));
                 Assert.All(lines, r => Assert.Equal(invoice, Convert.ToInt32(r["Numero Factura"])));
             }
@@ -134,10 +134,10 @@ namespace solutions.Tests
                 {
                     TestSupport.Find<TextBox>(form, "txtOrder").Text = text;
                     Assert.Equal(1, Click(form, "btnBuscar"));
-                    Assert.Null(Grid(form, "gridOrder"));
+                    Assert.Null(Grid(form, "Order"));
                 }
-                Assert.Equal(1, Click(form, "btnGuardar"));
-                Assert.Equal(1, Click(form, "btnGuardarFactura"));
+                foreach (string button in new[] { "btnGuardar", "btnGuardarFactura", "btnAddInvoice" })
+                    Assert.Equal(1, Click(form, button));
             }
         }
     }
