@@ -21,7 +21,8 @@ for i in $(seq 50); do (echo > /dev/tcp/127.0.0.1/1433) 2> /dev/null && break; s
 export MONO_IOMAP=all
 if [ "$mode" = test ]; then
     set +e
-    mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe tests/bin/Debug/net48/solutions.Tests.dll -parallel none | tee "$data/tests.log"
+    packages=$(dotnet nuget locals global-packages --list | sed 's/^global-packages: //')
+    mono "$packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe" tests/bin/Debug/net48/solutions.Tests.dll -parallel none | tee "$data/tests.log"
     rc=${PIPESTATUS[0]}
     sed -n 's/.*Total: \([0-9]*\), Errors: \([0-9]*\), Failed: \([0-9]*\), Skipped: \([0-9]*\).*/\1 \2 \3 \4/p' "$data/tests.log" |
         { read t e f s && echo "$((t - e - f - s)) passed, $((e + f)) failed, $s skipped"; }
