@@ -63,13 +63,13 @@ namespace solutions
             lblTipoDescri.Text = "";
             if (!new clsValidateNumeric(txtTipo.Text).number)
             {
-                MessageBox.Show("Escriba el tipo de comprobante (numérico).");
+                MessageBox.Show("Escriba el tipo de comprobante (numerico)");
                 return null;
             }
             int type = Convert.ToInt32(txtTipo.Text);
             if (new clsHasRNC().RNC(type) == "X")
             {
-                MessageBox.Show("No existe el tipo de comprobante " + type + ".");
+                MessageBox.Show("No existe el tipo de comprobante " + type);
                 return null;
             }
             clsSecufactura secu = new clsSecufactura(type);
@@ -85,13 +85,13 @@ namespace solutions
             if (txtVendedor.Text.Trim() == "") return "";
             if (!new clsValidateNumeric(txtVendedor.Text).number)
             {
-                MessageBox.Show("El código de vendedor debe ser numérico.");
+                MessageBox.Show("El codigo de vendedor debe ser numerico");
                 return null;
             }
             clsVendor vendor = new clsVendor(Convert.ToInt32(txtVendedor.Text));
             if (!vendor.getVendor())
             {
-                MessageBox.Show("El vendedor no existe.");
+                MessageBox.Show("El vendedor no existe");
                 return null;
             }
             lblVendedorNombre.Text = vendor.vendorName.Trim();
@@ -119,7 +119,7 @@ namespace solutions
                 if (rnc.getRNC())
                     txtCompania.Text = rnc.rncCompanyName.Trim();
                 else
-                    MessageBox.Show("RNC nuevo: escriba el nombre de la compañía; se guardará al facturar.");
+                    MessageBox.Show("RNC nuevo: escriba el nombre de la compañia; se guardara al facturar");
             }
             catch (Exception ex) { MessageBox.Show(ex.Message); }
         }
@@ -128,7 +128,7 @@ namespace solutions
         {
             if (!new clsValidateNumeric(txtCantidad.Text).number)
             {
-                MessageBox.Show("La cantidad debe ser numérica.");
+                MessageBox.Show("La cantidad debe ser numerica");
                 return;
             }
             try
@@ -137,7 +137,7 @@ namespace solutions
                 clsItems item = new clsItems();
                 if (!item.geItenData(txtArticulo.Text))
                 {
-                    MessageBox.Show("El artículo " + txtArticulo.Text.Trim() + " no existe.");
+                    MessageBox.Show("El articulo " + txtArticulo.Text.Trim() + " no existe");
                     return;
                 }
                 decimal price = item.clsITEMPRICE;
@@ -171,17 +171,17 @@ namespace solutions
                 string customer = txtCliente.Text.Trim();
                 if (secu.RNC_Y_N == "Y" && rnc == "")
                 {
-                    MessageBox.Show("Este comprobante requiere el RNC del cliente.");
+                    MessageBox.Show("Este comprobante requiere el RNC del cliente");
                     return;
                 }
                 if (m_lines.tblInvoiceCD.Select().Length == 0)
                 {
-                    MessageBox.Show("Agregue artículos a la factura.");
+                    MessageBox.Show("Agregue articulos a la factura");
                     return;
                 }
                 if (!new clsValidateNumeric(txtPago.Text).number)
                 {
-                    MessageBox.Show("El monto pagado debe ser numérico.");
+                    MessageBox.Show("El monto pagado debe ser numerico");
                     return;
                 }
                 decimal paid = decimal.Parse(txtPago.Text, CultureInfo.InvariantCulture);
@@ -194,7 +194,7 @@ namespace solutions
                         company = clRnc.rncCompanyName.Trim();
                     else if (company == "")
                     {
-                        MessageBox.Show("RNC nuevo: escriba el nombre de la compañía.");
+                        MessageBox.Show("RNC nuevo: escriba el nombre de la compañia");
                         return;
                     }
                     else
