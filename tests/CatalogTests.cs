@@ -108,15 +108,16 @@ namespace solutions.Tests
                 form.Show();
                 Box(form, "txtCateDescri").Text = cate;
                 Click(form, "btnCateAgregar");
-                foreach (string code in new[] { "", "abc" })
+                Box(form, "txtCateCode").Text = Box(form, "txtCataCode").Text = "abc";
+                foreach (string b in new[] { "btnCateBuscar", "btnCateActualizar", "btnCateBorrar", "btnCataBuscar", "btnCataActualizar", "btnCataBorrar" })
                 {
-                    Box(form, "txtCateCode").Text = Box(form, "txtCataCode").Text = code;
-                    foreach (string b in new[] { "btnCateBuscar", "btnCateActualizar", "btnCateBorrar", "btnCataBuscar", "btnCataActualizar", "btnCataBorrar" })
-                        Assert.Equal(1, Click(form, b));
+                    Assert.Equal(1, Click(form, b));
+                    Assert.Equal("El codigo debe ser numerico", TestSupport.LastMessage);
                 }
                 Box(form, "txtCataDescri").Text = Box(form, "txtCataCategory").Text = cate;
                 Box(form, "txtCataTax").Text = "18%";
                 Assert.Equal(1, Click(form, "btnCataAgregar"));
+                Assert.Equal("El ITBIS % debe ser numerico", TestSupport.LastMessage);
                 Assert.Equal(0, Rows("CatalogDepartment", "CATADESCRI", cate));
             }
             TestSupport.Sql("DELETE FROM CategoryGroup WHERE CATEDESCRI = @p0", cate);

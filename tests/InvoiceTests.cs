@@ -99,14 +99,18 @@ namespace solutions.Tests
                 form.Show();
                 Set(form, "txtTipo", "9");
                 Assert.Equal(1, Click(form, "btnTipo"));
+                Assert.Equal("No existe el tipo de comprobante 9", TestSupport.LastMessage);
                 Set(form, "txtTipo", "2");
                 Assert.Equal(1, AddLine(form, "NO" + Key, "1"));
+                Assert.Equal("El articulo NO" + Key + " no existe", TestSupport.LastMessage);
                 Assert.Equal(1, AddLine(form, a, "x"));
+                Assert.Equal("La cantidad debe ser numerica", TestSupport.LastMessage);
                 DataTable lines = (DataTable)TestSupport.Find<DataGridView>(form, "dgvLineas").DataSource;
                 Assert.Equal(0, lines.Rows.Count);
                 Assert.Equal(0, AddLine(form, a, "1"));
                 Set(form, "txtPago", "");
                 Assert.Equal(1, Click(form, "btnFacturar"));
+                Assert.Equal("El monto pagado debe ser numerico", TestSupport.LastMessage);
                 Assert.Equal(1, lines.Rows.Count);
             }
             Assert.Equal(number, Next(2));

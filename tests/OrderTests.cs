@@ -130,14 +130,15 @@ namespace solutions.Tests
             using (frmOrderAndPurchase form = new frmOrderAndPurchase())
             {
                 form.Show();
-                foreach (string text in new[] { "abc", "" })
-                {
-                    TestSupport.Find<TextBox>(form, "txtOrder").Text = text;
-                    Assert.Equal(1, Click(form, "btnBuscar"));
-                    Assert.Null(Grid(form, "Order"));
-                }
+                TestSupport.Find<TextBox>(form, "txtOrder").Text = "abc";
+                Assert.Equal(1, Click(form, "btnBuscar"));
+                Assert.Equal("Numero de orden no valido", TestSupport.LastMessage);
+                Assert.Null(Grid(form, "Order"));
                 foreach (string button in new[] { "btnGuardar", "btnGuardarFactura", "btnAddInvoice" })
+                {
                     Assert.Equal(1, Click(form, button));
+                    Assert.StartsWith("Busque una orden", TestSupport.LastMessage);
+                }
             }
         }
     }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -39,6 +40,9 @@ namespace solutions.Tests
             return (T)form.Controls.Find(name, true).Single();
         }
 
+        /// <summary>The text of the last message box closed (Mono's message box form keeps it in msgbox_text).</summary>
+        public static string LastMessage;
+
         /// <summary>
         /// Runs action and closes each message box it opens (the newest open form while one is
         /// modal); returns how many it closed.
@@ -46,11 +50,15 @@ namespace solutions.Tests
         public static int ClosingMessageBoxes(Action action)
         {
             int closed = 0;
+            LastMessage = null;
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += delegate
             {
                 Form newest = Application.OpenForms.Cast<Form>().LastOrDefault();
-                if (newest != null && newest.Modal) { newest.Close(); closed++; }
+                if (newest == null || !newest.Modal) return;
+                LastMessage = (string)newest.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(newest);
+                newest.Close();
+                closed++;
             };
             timer.Start();
             try { action(); }
