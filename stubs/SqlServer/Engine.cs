@@ -77,7 +77,7 @@ class Engine
     public string Run(SqliteConnection db, string sql, Dictionary<string, object> vars, Tds w, bool inProc)
     {
         int done = inProc ? 0xFF : 0xFD;
-        var proc = Regex.Match(StripLead(sql), @"^(?:CREATE|ALTER)\s+PROC(?:EDURE)?\s+([\w\.\[\]]+)(.*?)\bAS\b(.*)$", IC);
+        var proc = Regex.Match(StripLead(sql), @"^CREATE\s+PROC(?:EDURE)?\s+([\w\.\[\]]+)(.*?)\bAS\b(.*)$", IC);
         var stmts = proc.Success ? new List<string>() : Split(sql);
         try
         {
@@ -175,9 +175,9 @@ class Engine
     static bool StartsStatement(string word, string first, string prev, char next) => word switch
     {
         "INSERT" or "UPDATE" or "DELETE" => prev != "ON",
-        "CREATE" or "DROP" or "ALTER" or "DECLARE" or "EXEC" or "EXECUTE" => true,
+        "CREATE" => true,
         "SET" => next == '@',                                           // SET @x = ..., not UPDATE ... SET col
-        "SELECT" => first is "SELECT" or "UPDATE" or "DELETE" or "SET" && prev is not ("UNION" or "ALL" or "EXCEPT" or "INTERSECT"),
+        "SELECT" => first is "SELECT" or "UPDATE" or "DELETE" or "SET",
         _ => false
     };
 
@@ -187,8 +187,7 @@ class Engine
         s = Regex.Replace(s, @"^DELETE(?>\s+)(?!FROM\b)", "DELETE FROM ", IC);
         s = Regex.Replace(s, @"\bint\s+IDENTITY\s*\(\s*\d+\s*,\s*\d+\s*\)\s*(NOT\s+NULL\s+)?PRIMARY\s+KEY", "INTEGER PRIMARY KEY AUTOINCREMENT", IC);
         s = Regex.Replace(s, @"\bIDENTITY\s*\(\s*\d+\s*,\s*\d+\s*\)", "", IC);
-        s = Regex.Replace(s, @"\bSCOPE_IDENTITY\s*\(\s*\)|@@IDENTITY\b", "last_insert_rowid()", IC);
-        return Regex.Replace(s, @"\bGETDATE\s*\(\s*\)", "strftime('%Y-%m-%d %H:%M:%f0000','now','localtime')", IC);
+        return Regex.Replace(s, @"\bSCOPE_IDENTITY\s*\(\s*\)", "last_insert_rowid()", IC);
     }
 
     // Runs one statement; more is the DONE_MORE bit for its DONE token.
@@ -277,7 +276,6 @@ class Engine
                 case long l: raw.sqlite3_bind_int64(st, i, l); break;
                 case double d: raw.sqlite3_bind_double(st, i, d); break;
                 case DateTime t: raw.sqlite3_bind_text(st, i, t.ToString(DateFormat, Inv)); break;
-                case byte[] b: raw.sqlite3_bind_blob(st, i, b); break;
                 default: raw.sqlite3_bind_text(st, i, Convert.ToString(v, Inv)); break;
             }
         }

@@ -198,7 +198,7 @@ class Session
 // Reads request data (little-endian).
 class Reader
 {
-    static readonly DateTime Epoch = new DateTime(1900, 1, 1), Day1 = new DateTime(1, 1, 1);
+    static readonly DateTime Epoch = new DateTime(1900, 1, 1);
     const string Cp1252High = "€\u0081‚ƒ„…†‡ˆ‰Š‹Œ\u008DŽ\u008F\u0090‘’“”•–—˜™š›œ\u009DžŸ";
     readonly byte[] b;
     int p;
@@ -225,13 +225,14 @@ class Reader
         return ms.ToArray();
     }
 
-    // A parameter's TYPE_INFO and value as long, double, string, DateTime, byte[] or null.
+    // A parameter's TYPE_INFO and value as long, double, string, DateTime or null: the types the
+    // program binds (Int and BigInt, a double, Decimal, DateTime, Char, VarChar and NVarChar).
     public object Value()
     {
         int type = B();
         switch (type)
         {
-            case 0x26: case 0x68: case 0x6D: case 0x6E: case 0x6F: case 0x24:  // INTN BITN FLTN MONEYN DATETIMN GUID
+            case 0x26: case 0x6D: case 0x6F:                                   // INTN FLTN DATETIMN
             {
                 B();
                 int n = B();
@@ -239,16 +240,12 @@ class Reader
                 byte[] v = Bytes(n);
                 return type switch
                 {
-                    0x26 => (object)(n == 1 ? v[0] : n == 2 ? BitConverter.ToInt16(v) : n == 4 ? BitConverter.ToInt32(v) : BitConverter.ToInt64(v)),
-                    0x68 => (long)v[0],
-                    0x6D => n == 4 ? BitConverter.ToSingle(v) : BitConverter.ToDouble(v),
-                    0x6E => (n == 4 ? BitConverter.ToInt32(v) : (long)BitConverter.ToInt32(v) << 32 | BitConverter.ToUInt32(v, 4)) / 10000.0,
-                    0x6F => n == 4 ? Epoch.AddDays(BitConverter.ToUInt16(v)).AddMinutes(BitConverter.ToUInt16(v, 2))
-                                   : Epoch.AddDays(BitConverter.ToInt32(v)).AddTicks(BitConverter.ToUInt32(v, 4) * 100000L / 3),
-                    _ => new Guid(v).ToString()
+                    0x26 => (object)(n == 4 ? BitConverter.ToInt32(v) : BitConverter.ToInt64(v)),
+                    0x6D => BitConverter.ToDouble(v),
+                    _ => Epoch.AddDays(BitConverter.ToInt32(v)).AddTicks(BitConverter.ToUInt32(v, 4) * 100000L / 3)
                 };
             }
-            case 0x6A: case 0x6C:                                               // DECIMALN NUMERICN
+            case 0x6C:                                                          // NUMERICN (Decimal)
             {
                 B(); B();
                 int scale = B(), n = B();
@@ -257,36 +254,16 @@ class Reader
                 double d = (double)new BigInteger(Bytes(n - 1), isUnsigned: true) / Math.Pow(10, scale);
                 return sign == 1 ? d : -d;
             }
-            case 0xE7: case 0xEF: case 0xAF: case 0xA7: case 0xA5: case 0xAD:  // (N)(VAR)CHAR, (VAR)BINARY
+            case 0xE7: case 0xAF: case 0xA7:                                   // NVARCHAR, CHAR, VARCHAR
             {
                 int max = U16();
-                if (type != 0xA5 && type != 0xAD) Bytes(5);                     // collation
+                Bytes(5);                                                       // collation
                 byte[] v = max == 0xFFFF ? Plp() : U16() is int n && n != 0xFFFF ? Bytes(n) : null;
-                return Decode(type, v);
-            }
-            case 0x63: case 0x23: case 0x22:                                   // NTEXT TEXT IMAGE
-            {
-                I32();
-                if (type != 0x22) Bytes(5);
-                int n = I32();
-                return Decode(type, n == -1 ? null : Bytes(n));
-            }
-            case 0x28: case 0x2A:                                              // DATEN DATETIME2N
-            {
-                int scale = type == 0x2A ? B() : 0, n = B();
-                if (n == 0) return null;
-                byte[] v = Bytes(n);
-                long time = 0;
-                for (int i = n - 4; i >= 0; i--) time = time * 256 + v[i];
-                return Day1.AddDays(v[n - 3] | v[n - 2] << 8 | v[n - 1] << 16).AddTicks(time * (long)Math.Pow(10, 7 - scale));
+                return v == null ? null : type == 0xE7 ? Encoding.Unicode.GetString(v) : Cp1252(v);
             }
             default: throw new NotSupportedException($"parameter type 0x{type:X2} is not supported");
         }
     }
-
-    static object Decode(int type, byte[] v) => v == null ? null
-        : type is 0xE7 or 0xEF or 0x63 ? Encoding.Unicode.GetString(v)
-        : type is 0xAF or 0xA7 or 0x23 ? Cp1252(v) : v;
 }
 
 // Writes response tokens (little-endian).
@@ -348,7 +325,7 @@ class Tds
 
     public void Value(Kind k, object v)
     {
-        if (v == null || v is byte[]) { if (k == Kind.Str) U16(0xFFFF); else B(0); return; }
+        if (v == null) { if (k == Kind.Str) U16(0xFFFF); else B(0); return; }
         switch (k)
         {
             case Kind.I4: B(4); U32(Convert.ToInt64(v)); break;
