@@ -105,55 +105,60 @@ namespace solutions
 		}
 
 		/// <summary>
-		/// The three statements share one connection but run without a transaction, so two callers
-		/// on the same type can interleave between the read and the update.
+		/// The three statements share one connection and one transaction, and the read holds an
+		/// update lock on the row, so two callers on the same type take turns.
 		/// </summary>
 		public int Updatesecu()
 		{
 			SqlConnection SolutionsCnn = new SqlConnection();
 			SolutionsCnn = GetSolutionsCnn();
 			SolutionsCnn.Open();
-
-			SqlCommand cmd;
-			string mSql = "Select INVSEFACTURA from [InvoiceCSecu]" + 
-				" WHERE INVSETYPE = @cfType ";
-			cmd = new SqlCommand(mSql, SolutionsCnn);
-			cmd.Parameters.AddWithValue("@cfType", mCfType.ToString());
-
-			SqlDataReader rs = cmd.ExecuteReader();
-			if(rs.Read())
+			SqlTransaction tran = SolutionsCnn.BeginTransaction();
+			try
 			{
-				m_stringInvoice = rs["INVSEFACTURA"].ToString();
+				SqlCommand cmd;
+				string mSql = "Select INVSEFACTURA from [InvoiceCSecu] WITH (UPDLOCK)" + 
+					" WHERE INVSETYPE = @cfType ";
+				cmd = new SqlCommand(mSql, SolutionsCnn, tran);
+				cmd.Parameters.AddWithValue("@cfType", mCfType.ToString());
+
+				SqlDataReader rs = cmd.ExecuteReader();
+				if(rs.Read())
+				{
+					m_stringInvoice = rs["INVSEFACTURA"].ToString();
+				}
+				rs.Close();
+
+				// Both the counter and the invoice number are advanced in one statement, so they move
+				// together for this receipt type.
+				mSql = "Update[InvoiceCSecu] Set INVSESECU = INVSESECU +1, " + 
+					" INVSEFACTURA= @factura " + 
+					" WHERE INVSETYPE = @cfType ";
+				cmd = new SqlCommand(mSql, SolutionsCnn, tran);
+				// The next invoice number is derived from the value read above; if no row matched,
+				// m_stringInvoice stays at its previous value (null on a fresh object), and the update
+				// then touches no row.
+				cmd.Parameters.AddWithValue("@factura", (object)clsStringInvoice.convers(m_stringInvoice, 3) ?? string.Empty);
+				cmd.Parameters.AddWithValue("@cfType", mCfType.ToString());
+				cmd.ExecuteNonQuery();
+
+
+				// The counter is read back after the increment, so the caller gets the new value, e.g.
+				// a stored 41 returns 42.
+				mSql = "Select INVSESECU from [InvoiceCSecu] " + 
+					" WHERE INVSETYPE = @cfType ";
+				cmd = new SqlCommand(mSql, SolutionsCnn, tran);
+				cmd.Parameters.AddWithValue("@cfType", mCfType.ToString());
+				rs = cmd.ExecuteReader();
+				if(rs.Read())
+				{
+					m_rtnSecu = Convert.ToInt32(rs["INVSESECU"]);
+				}
+				rs.Close();
+				tran.Commit();
+				SolutionsCnn.Close();
 			}
-			rs.Close();
-
-			// Both the counter and the invoice number are advanced in one statement, so they move
-			// together for this receipt type.
-			mSql = "Update[InvoiceCSecu] Set INVSESECU = INVSESECU +1, " + 
-				" INVSEFACTURA= @factura " + 
-				" WHERE INVSETYPE = @cfType ";
-			cmd = new SqlCommand(mSql, SolutionsCnn);
-			// The next invoice number is derived from the value read above; if no row matched,
-			// m_stringInvoice stays at its previous value (null on a fresh object), and the update
-			// then touches no row.
-			cmd.Parameters.AddWithValue("@factura", (object)clsStringInvoice.convers(m_stringInvoice, 3) ?? string.Empty);
-			cmd.Parameters.AddWithValue("@cfType", mCfType.ToString());
-			cmd.ExecuteNonQuery();
-
-
-			// The counter is read back after the increment, so the caller gets the new value, e.g.
-			// a stored 41 returns 42.
-			mSql = "Select INVSESECU from [InvoiceCSecu] " + 
-				" WHERE INVSETYPE = @cfType ";
-			cmd = new SqlCommand(mSql, SolutionsCnn);
-			cmd.Parameters.AddWithValue("@cfType", mCfType.ToString());
-			rs = cmd.ExecuteReader();
-			if(rs.Read())
-			{
-				m_rtnSecu = Convert.ToInt32(rs["INVSESECU"]);
-			}
-			rs.Close();
-			SolutionsCnn.Close();
+			finally { SolutionsCnn.Close(); }
 			// If the read-back finds no row, the value from an earlier call (or 0 on a fresh
 			// object) is returned unchanged.
 			return m_rtnSecu;
@@ -161,10 +166,10 @@ namespace solutions
 
 		public void getInvoiceSecu()
 		{
+			SqlConnection SolutionsCnn = new SqlConnection();
+			SolutionsCnn = GetSolutionsCnn();
 			try
 			{
-				SqlConnection SolutionsCnn = new SqlConnection();
-				SolutionsCnn = GetSolutionsCnn();
 
 				SqlParameter paramCfType  = new SqlParameter();
 				paramCfType.ParameterName = "@mCfType";
@@ -198,6 +203,7 @@ namespace solutions
 				// exception, just its message.
 				throw new System.ApplicationException(SqlExc.Message);
 			}
+			finally { SolutionsCnn.Close(); }
 		}
 	}
 }

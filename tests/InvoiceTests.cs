@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -115,6 +116,21 @@ namespace solutions.Tests
             }
             Assert.Equal(number, Next(2));
             Assert.Equal(10m, Stock(a));
+        }
+
+        [Fact]
+        public void UsersIssuingAtOnceGetDistinctNumbers()
+        {
+            object first = Next(2);
+            string[] numbers = new string[20];
+            System.Threading.Tasks.Parallel.For(0, numbers.Length, new System.Threading.Tasks.ParallelOptions { MaxDegreeOfParallelism = 4 }, i =>
+            {
+                clsSecufactura secu = new clsSecufactura(2);
+                secu.Updatesecu();
+                numbers[i] = secu.stringInvoice;
+            });
+            Assert.Equal(numbers.Length, numbers.Distinct().Count());
+            Assert.Contains(first, numbers);
         }
     }
 }

@@ -187,6 +187,7 @@ class Engine
         s = Regex.Replace(s, @"^DELETE(?>\s+)(?!FROM\b)", "DELETE FROM ", IC);
         s = Regex.Replace(s, @"\bint\s+IDENTITY\s*\(\s*\d+\s*,\s*\d+\s*\)\s*(NOT\s+NULL\s+)?PRIMARY\s+KEY", "INTEGER PRIMARY KEY AUTOINCREMENT", IC);
         s = Regex.Replace(s, @"\bIDENTITY\s*\(\s*\d+\s*,\s*\d+\s*\)", "", IC);
+        s = Regex.Replace(s, @"\bWITH\s*\(\s*UPDLOCK\s*\)", "", IC);      // a session's transaction already holds the database
         return Regex.Replace(s, @"\bSCOPE_IDENTITY\s*\(\s*\)", "last_insert_rowid()", IC);
     }
 

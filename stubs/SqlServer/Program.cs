@@ -44,6 +44,8 @@ class Session
     readonly Engine engine;
     SqliteConnection db;
     int packetSize = 4096;
+    long tran;                                                              // the open transaction's id, 0 when none
+    static long lastTran;
 
     public Session(TcpClient tcp, Engine engine)
     {
@@ -58,8 +60,9 @@ class Session
         try
         {
             using (tcp)
-                while (ReadMessage() is (int type, byte[] msg))
+                while (ReadMessage() is (int type, byte[] msg, bool reset))
                 {
+                    if (reset) EndTran(null, false);
                     var w = new Tds();
                     int size = packetSize;
                     bool ok = true;
@@ -69,6 +72,7 @@ class Session
                         case 0x10: ok = Login(msg, w, out size); break;
                         case 0x01: lock (db) engine.Run(db, SqlText(msg), Vars(), w, false); break;
                         case 0x03: lock (db) Rpc(msg, w); break;
+                        case 0x0E: Tran(msg, w); break;
                         case 0x06: w.Done(0xFD, 0x20, 0, 0); break;     // attention: acknowledge
                         default: w.Error($"TDS message type 0x{type:X2} is not supported"); w.Done(0xFD, 2, 0, 0); break;
                     }
@@ -79,6 +83,43 @@ class Session
         }
         catch (IOException) { }
         catch (Exception e) { Console.Error.WriteLine(e); }
+        finally { EndTran(null, false); }
+    }
+
+    // Transaction manager request (begin 5, commit 7, rollback 8). From begin to commit or rollback
+    // the session holds the database's lock, so other sessions wait as they would for SQL Server's
+    // locks, and SQLite runs the statements in one transaction.
+    void Tran(byte[] m, Tds w)
+    {
+        int request = BitConverter.ToUInt16(m, BitConverter.ToInt32(m, 0));
+        if (request == 5 && tran == 0)
+        {
+            Monitor.Enter(db);
+            Sqlite("BEGIN");
+            tran = Interlocked.Increment(ref lastTran);
+            w.Token(0xE3, t => { t.B(8); t.B(8); t.U64(tran); t.B(0); });
+        }
+        else if ((request == 7 || request == 8) && tran != 0) EndTran(w, request == 7);
+        else w.Error($"transaction request {request} is not supported here");
+        w.Done(0xFD, 0, 0, 0);
+    }
+
+    // Commits or rolls back the open transaction, if any, and releases the database's lock.
+    void EndTran(Tds w, bool commit)
+    {
+        if (tran == 0) return;
+        long id = tran;
+        tran = 0;
+        try { Sqlite(commit ? "COMMIT" : "ROLLBACK"); }
+        finally { Monitor.Exit(db); }
+        w?.Token(0xE3, t => { t.B(commit ? 9 : 10); t.B(0); t.B(8); t.U64(id); });
+    }
+
+    void Sqlite(string sql)
+    {
+        using var cmd = db.CreateCommand();
+        cmd.CommandText = sql;
+        cmd.ExecuteNonQuery();
     }
 
     static Dictionary<string, object> Vars() => new(StringComparer.OrdinalIgnoreCase);
@@ -91,20 +132,22 @@ class Session
         return b;
     }
 
-    // Reassembles one message from its packets (only the end-of-message status bit matters).
-    (int, byte[])? ReadMessage()
+    // Reassembles one message from its packets; besides end-of-message, the first packet's status
+    // tells whether a pooled connection is being reset (which ends its open transaction).
+    (int, byte[], bool)? ReadMessage()
     {
         var body = new MemoryStream();
         int type = -1;
+        bool reset = false;
         while (true)
         {
             byte[] h = ReadExact(8);
             if (h == null) return null;
-            if (type < 0) type = h[0];
+            if (type < 0) { type = h[0]; reset = (h[1] & 0x08) != 0; }
             byte[] p = ReadExact(((h[2] << 8) | h[3]) - 8);
             if (p == null) return null;
             body.Write(p);
-            if ((h[1] & 1) != 0) return (type, body.ToArray());
+            if ((h[1] & 1) != 0) return (type, body.ToArray(), reset);
         }
     }
 
