@@ -78,7 +78,7 @@ namespace solutions
         public void cleaInvoice() 
 
         {
-            String prmInvoice = "";          // parameters variables
+            String prmInvoice = m_invcInvoice;          // parameters variables
              SqlConnection sqlclCnn = new SqlConnection();
              sqlclCnn = GetSolutionsCnn();
 

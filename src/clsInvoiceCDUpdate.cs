@@ -34,11 +34,12 @@ namespace solutions
 
 
         /// <summary>
-        /// This overload keeps the DataSet in ds and does not assign tbl.
+        /// This overload saves the DataSet's table "Table", the name Fill gives it.
         /// </summary>
         public clsInvoiceCDUpdate(SqlDataAdapter dar, DataSet daset)
         {
             ds = daset;
+            tbl = ds.Tables["Table"];
             da = dar;
             getInvoiceCDUdate();
         }
@@ -91,8 +92,7 @@ namespace solutions
                 daInsertInvoiceDCmd.Parameters["@rtnRefe"].SourceVersion = DataRowVersion.Current;
                 daInsertInvoiceDCmd.Parameters["@rtnRefe"].Direction = ParameterDirection.Output;
 
-                // Rows are located by invoice number alone, so one modified row writes its values
-                // to every line of that invoice.
+                // Rows are located by their key INVCREFE, taken from the Original values.
                 daUpdateInvoiceDCmd = new SqlCommand("Update [InvoiceCustD] SET " +
                      "INVCINVOICE=@invcInvoice, " +
                      "INVCDATETIME=@invcDateTime," +
@@ -100,8 +100,9 @@ namespace solutions
                      "INVCITEMDESCRI=@invcItemDescri," +
                      "INVCQTY=@invcQty," +
                      "INVCPRICE=@invcPrice, " +
-                     "INVCTAXES=@invcTaxes " +
-                     "WHERE INVCINVOICE=@invcInvoice", sqlclCnn);
+                     "INVCTAXES=@invcTaxes, " +
+                     "INVCTOTAL=@invctotal " +
+                     "WHERE INVCREFE=@invcrefe", sqlclCnn);
 
                 daUpdateInvoiceDCmd.Parameters.Add(new SqlParameter("@invcInvoice", SqlDbType.Char));
                 daUpdateInvoiceDCmd.Parameters["@invcInvoice"].SourceVersion = DataRowVersion.Current;
@@ -130,6 +131,9 @@ namespace solutions
                 daUpdateInvoiceDCmd.Parameters.Add(new SqlParameter("@invctotal", SqlDbType.Decimal));
                 daUpdateInvoiceDCmd.Parameters["@invctotal"].SourceVersion = DataRowVersion.Current;
                 daUpdateInvoiceDCmd.Parameters["@invctotal"].SourceColumn = "INVCTOTAL";
+                daUpdateInvoiceDCmd.Parameters.Add(new SqlParameter("@invcrefe", SqlDbType.Int));
+                daUpdateInvoiceDCmd.Parameters["@invcrefe"].SourceVersion = DataRowVersion.Original;
+                daUpdateInvoiceDCmd.Parameters["@invcrefe"].SourceColumn = "INVCREFE";
 
                 // The delete key comes from Original values, since the Current values of a deleted
                 // row cannot be read.
@@ -150,17 +154,22 @@ namespace solutions
                 daDeleteInvoiceDCmd.Parameters["@invcQty"].SourceVersion = DataRowVersion.Original;
                 daDeleteInvoiceDCmd.Parameters["@invcQty"].SourceColumn = "INVCQTY";
 
-                // The handler is attached only for this Update and removed afterwards, so later
-                // updates through the same adapter do not move stock again.
+                // The handler is attached only for this Update and removed afterwards, even when it
+                // fails, so later updates through the same adapter do not move stock again.
                 da.RowUpdated += new SqlRowUpdatedEventHandler(HandleRowUpdated);
                 da.DeleteCommand = daDeleteInvoiceDCmd;
                 da.UpdateCommand = daUpdateInvoiceDCmd;
                 da.InsertCommand = daInsertInvoiceDCmd;
                 da.Update(tbl);
-                da.RowUpdated -= new SqlRowUpdatedEventHandler(HandleRowUpdated);
             }
-            catch (SqlException)
+            catch (SqlException ex)
             {
+                throw new ApplicationException(ex.Message);
+            }
+            finally
+            {
+                da.RowUpdated -= new SqlRowUpdatedEventHandler(HandleRowUpdated);
+                sqlclCnn.Close();
             }
         }
 
@@ -183,8 +192,8 @@ namespace solutions
 
                if(e.Status == UpdateStatus.Continue && e.StatementType == StatementType.Delete)
              {
-                  // Deletes also pass the quantity multiplied by -1, the same as inserts.
-                  clsItemAdd clItemAdd = new clsItemAdd(da.DeleteCommand.Parameters["@invcItem"].Value.ToString(), Convert.ToDouble(da.DeleteCommand.Parameters["@invcQty"].Value) * -1);
+                  // A deleted line gives its quantity back to stock.
+                  clsItemAdd clItemAdd = new clsItemAdd(da.DeleteCommand.Parameters["@invcItem"].Value.ToString(), Convert.ToDouble(da.DeleteCommand.Parameters["@invcQty"].Value));
 
              }
 

@@ -120,27 +120,31 @@ namespace solutions
 
             sqlclCnn.Open( );
 
-            SqlDataReader sqlclReader;
-            sqlclReader = sqlclCmd.ExecuteReader();
-
-            // Only the first payment is copied. With no payments the fields keep their defaults.
-            if (sqlclReader.Read())
+            try
             {
-                m_INVPINVOICE = sqlclReader["INVPINVOICE"].ToString();		
-                m_INVPDATETIME = Convert.ToDateTime(sqlclReader["INVPDATETIME"]);
-                m_INVPPAYMENT = Convert.ToDouble(sqlclReader["INVPPAYMENT"]);
-                m_INVPTRANSCODE = sqlclReader["INVPTRANSCODE"].ToString();
-                m_INVPUSER = sqlclReader["INVPUSER"].ToString();
-                m_INVPNARRATIVE = sqlclReader["INVPNARRATIVE"].ToString();
-                m_INVPTYPE = sqlclReader["INVPTYPE"].ToString();
-                m_INVPCHECK = sqlclReader["INVPCHECK"].ToString();
-                m_INVPBANK = sqlclReader["INVPBANK"].ToString();
-                m_INVPCARD = sqlclReader["INVPCARD"].ToString();
-                m_INVPCARDTYPE = sqlclReader["INVPCARDTYPE"].ToString();
-            }
+                SqlDataReader sqlclReader;
+                sqlclReader = sqlclCmd.ExecuteReader();
 
-            sqlclReader.Close();
-            sqlclCnn.Close();
+                // Only the first payment is copied. With no payments the fields keep their defaults.
+                if (sqlclReader.Read())
+                {
+                    m_INVPINVOICE = sqlclReader["INVPINVOICE"].ToString();		
+                    m_INVPDATETIME = Convert.ToDateTime(sqlclReader["INVPDATETIME"]);
+                    m_INVPPAYMENT = Convert.ToDouble(sqlclReader["INVPPAYMENT"]);
+                    m_INVPTRANSCODE = sqlclReader["INVPTRANSCODE"].ToString();
+                    m_INVPUSER = sqlclReader["INVPUSER"].ToString();
+                    m_INVPNARRATIVE = sqlclReader["INVPNARRATIVE"].ToString();
+                    m_INVPTYPE = sqlclReader["INVPTYPE"].ToString();
+                    m_INVPCHECK = sqlclReader["INVPCHECK"].ToString();
+                    m_INVPBANK = sqlclReader["INVPBANK"].ToString();
+                    m_INVPCARD = sqlclReader["INVPCARD"].ToString();
+                    m_INVPCARDTYPE = sqlclReader["INVPCARDTYPE"].ToString();
+                }
+
+                sqlclReader.Close();
+                sqlclCnn.Close();
+            }
+            finally { sqlclCnn.Close(); }
           }                                          
         
         /// <summary>
@@ -176,14 +180,13 @@ namespace solutions
             sqlCmdSalesRepParm = sqlParaSalesRep.Add("@INVPCARDTYPE", SqlDbType.Char, 0, "INVPCARDTYPE");
 
 
-            // Rows are located by invoice and payment date-time, both taken from the row's current
-            // values.
+            // Rows are located by invoice and their key INVPREFE.
             string sqlUpdString = "Update [InvoiceCpayments] SET INVPINVOICE=@INVPINVOICE," +
                         "INVPDATETIME=@INVPDATETIME, INVPPAYMENT=@INVPPAYMENT," +
                         "INVPTRANSCODE=@INVPTRANSCODE, INVPUSER=@INVPUSER," +
                         "INVPNARRATIVE=@INVPNARRATIVE, INVPTYPE=@INVPTYPE, INVPCHECK= @INVPCHECK ,INVPBANK=@INVPBANK, INVPCARD=@INVPCARD," +
                         "INVPCARDTYPE=@INVPCARDTYPE" +
-                        " WHERE INVPINVOICE = @INVPINVOICE and INVPDATETIME = @INVPDATETIME ";
+                        " WHERE INVPINVOICE = @INVPINVOICE and INVPREFE = @INVPREFE ";
 
             pDa.UpdateCommand = new SqlCommand(sqlUpdString, sqlclCnn);
             sqlParaSalesRep = pDa.UpdateCommand.Parameters;
@@ -209,23 +212,28 @@ namespace solutions
 
             pDa.DeleteCommand = new SqlCommand(sqlDelString, sqlclCnn);
             sqlParaSalesRep = pDa.DeleteCommand.Parameters;
-            sqlCmdSalesRepParm = sqlParaSalesRep.Add("@INVPINVOICE", SqlDbType.Int, 0, "INVPINVOICE");
+            sqlCmdSalesRepParm = sqlParaSalesRep.Add("@INVPINVOICE", SqlDbType.Char, 0, "INVPINVOICE");
             sqlCmdSalesRepParm = sqlParaSalesRep.Add("", SqlDbType.Char, 0, "");
             sqlCmdSalesRepParm = sqlParaSalesRep.Add("@INVPREFE", SqlDbType.Int, 0, "INVPREFE");
             sqlCmdSalesRepParm = sqlParaSalesRep.Add("", SqlDbType.Char, 0, "");
 
             try
             {
-                // The handler is attached only for this call and removed afterwards.
+                // The handler is attached only for this call and removed afterwards, even when it
+                // fails.
                 pDa.RowUpdated += new SqlRowUpdatedEventHandler(this.HandleRowUpdated);
                 pDa.Update(pTbl);
-                pDa.RowUpdated -= new SqlRowUpdatedEventHandler(this.HandleRowUpdated);
             }
             catch (System.Data.SqlClient.SqlException e)
             {
                 // The SqlException message is folded into an ApplicationException so callers catch
                 // a single type. The original exception is not kept as the inner exception.
                 throw new System.ApplicationException("LLamar a Evderel o enviar un correo a  evderel@outlook.com " + e.Message);
+            }
+            finally
+            {
+                pDa.RowUpdated -= new SqlRowUpdatedEventHandler(this.HandleRowUpdated);
+                sqlclCnn.Close();
             }
             return true;
         }

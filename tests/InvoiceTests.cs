@@ -118,6 +118,63 @@ namespace solutions.Tests
             Assert.Equal(10m, Stock(a));
         }
 
+        static clsInvoiceCD Lines(string invoice)
+        {
+            clsInvoiceCD lines = new clsInvoiceCD(invoice);
+            lines.getInvoiceCDData();
+            return lines;
+        }
+
+        static decimal Line(string invoice, string item, string column) =>
+            Convert.ToDecimal(TestSupport.Sql("SELECT " + column + " FROM InvoiceCustD WHERE INVCINVOICE = @p0 AND INVCITEM = @p1", invoice, item));
+
+        [Fact]
+        public void SavedLinesAreEditedDeletedAndClearedOneByOne()
+        {
+            string a = NewItem("A4", 10, 10), b = NewItem("B4", 20, 10), invoice = "T" + Key;
+            clsInvoiceCD lines = Lines(invoice);
+            DataTable table = lines.rtnDs.Tables["Table"];
+            table.Rows.Add(null, invoice, DateTime.Now, a, "A", 2, 10, 0, 20);
+            table.Rows.Add(null, invoice, DateTime.Now, b, "B", 1, 20, 0, 20);
+            new clsInvoiceCDUpdate(lines.rtnDa, lines.rtnDs);
+            Assert.Equal(8m, Stock(a));
+            Assert.Equal(9m, Stock(b));
+
+            lines = Lines(invoice);
+            DataRow rowA = lines.tblInvoiceCD.Select("INVCITEM = '" + a + "'")[0];
+            rowA["INVCQTY"] = 3;
+            rowA["INVCTOTAL"] = 30;
+            new clsInvoiceCDUpdate(lines.rtnDa, lines.tblInvoiceCD);
+            Assert.Equal(ConnectionState.Closed, lines.rtnDa.UpdateCommand.Connection.State);
+            Assert.Equal(30m, Line(invoice, a, "INVCTOTAL"));
+            Assert.Equal(1m, Line(invoice, b, "INVCQTY"));
+
+            lines = Lines(invoice);
+            lines.tblInvoiceCD.Select("INVCITEM = '" + b + "'")[0].Delete();
+            new clsInvoiceCDUpdate(lines.rtnDa, lines.tblInvoiceCD);
+            Assert.Equal(10m, Stock(b));
+
+            new clsInvoiceCD(invoice).cleaInvoice();
+            Assert.Equal(0, Convert.ToInt32(TestSupport.Sql("SELECT COUNT(*) FROM InvoiceCustD WHERE INVCINVOICE = @p0", invoice)));
+        }
+
+        [Fact]
+        public void PaymentIsEditedAndDeleted()
+        {
+            string invoice = "P" + Key;
+            new clsPayments(invoice, 100);
+            new clsPayments(invoice, 50);
+            clsInvoiceCpayments payments = new clsInvoiceCpayments(invoice);
+            payments.getPayments();
+            payments.tbl.Rows[0]["INVPDATETIME"] = DateTime.Today.AddDays(-1);
+            payments.tbl.Rows[0]["INVPPAYMENT"] = 120;
+            payments.tbl.Rows[1].Delete();
+            Assert.True(payments.UpdatePayments(payments.da, payments.tbl));
+            Assert.Equal(ConnectionState.Closed, payments.da.InsertCommand.Connection.State);
+            Assert.Equal(120m, Convert.ToDecimal(TestSupport.Sql("SELECT SUM(INVPPAYMENT) FROM InvoiceCpayments WHERE INVPINVOICE = @p0", invoice)));
+            Assert.Equal(1, Convert.ToInt32(TestSupport.Sql("SELECT COUNT(*) FROM InvoiceCpayments WHERE INVPINVOICE = @p0", invoice)));
+        }
+
         [Fact]
         public void UsersIssuingAtOnceGetDistinctNumbers()
         {
