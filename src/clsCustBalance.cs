@@ -43,40 +43,43 @@ namespace solutions
 
             string strSql = "select * from InvoiceCpayments where INVPINVOICE = @invoice ";
             SqlCommand cmd = new SqlCommand(strSql, cnn);
-            // The payments query trims the number but the header query below does not, so padded
-            // input can match payments but miss the header.
+            // Both queries trim the number.
             cmd.Parameters.AddWithValue("@invoice", parinv.Trim());
 
             cnn.Open();
 
-            SqlDataReader reader = cmd.ExecuteReader();
-            while (reader.Read())
+            try
             {
-                m_paid = m_paid + Convert.ToDouble(reader["INVPPAYMENT"]);
+                SqlDataReader reader = cmd.ExecuteReader();
+                while (reader.Read())
+                {
+                    m_paid = m_paid + Convert.ToDouble(reader["INVPPAYMENT"]);
 
+                }
+                reader.Close();
+
+                string strSql2 = "select * from InvoiceCustH where INVCHINVOICE = @invoice ";
+
+                SqlCommand cmd2 = new SqlCommand(strSql2, cnn);
+                cmd2.Parameters.AddWithValue("@invoice", parinv.Trim());
+
+                double m_balanceFactu = 0;
+
+                SqlDataReader reader2 = cmd2.ExecuteReader();
+
+                // With no header row the total is 0, so the balance becomes minus the amount paid.
+                if (reader2.Read())
+                {
+                       m_balanceFactu = Convert.ToDouble(reader2["INVCHTOTAL"]);
+                }
+
+                m_Balance = m_balanceFactu - m_paid;
+
+                reader2.Close();
+
+                cnn.Close();
             }
-            reader.Close();
-
-            string strSql2 = "select * from InvoiceCustH where INVCHINVOICE = @invoice ";
-
-            SqlCommand cmd2 = new SqlCommand(strSql2, cnn);
-            cmd2.Parameters.AddWithValue("@invoice", parinv);
-
-            double m_balanceFactu = 0;
-
-            SqlDataReader reader2 = cmd2.ExecuteReader();
-
-            // With no header row the total is 0, so the balance becomes minus the amount paid.
-            if (reader2.Read())
-            {
-                   m_balanceFactu = Convert.ToDouble(reader2["INVCHTOTAL"]);
-            }
-
-            m_Balance = m_balanceFactu - m_paid;
-
-            reader2.Close();
-
-            cnn.Close();
+            finally { cnn.Close(); }
         }
 
 

@@ -93,27 +93,29 @@ namespace solutions
             // because Fill opens and closes the connection itself.
             cnn.Open();
 
-            SqlDataReader reader = cmd.ExecuteReader();
-
-            if (reader.Read())
+            try
             {
-                m_invoice = Convert.ToInt32(reader["Codigo Factuta"]);
-                m_date = Convert.ToDateTime(reader["Fecha Factura"]);
-                m_user = reader["Usuario Creador"].ToString();
-                m_vendor = Convert.ToInt32(reader["Codigo Vendedor"]);
-                m_receiver = reader["Recibido Por"].ToString();
-                // The order number is written into m_vendor, overwriting the vendor code read two
-                // lines above; m_order is not set from the row.
-                m_vendor = Convert.ToInt32(reader["Numero Orden"]);
-                m_totalamount = Convert.ToDouble(reader["Total Facturado"]);
-                m_totaltaxes = Convert.ToDouble(reader["Total Impuestos"]);
-                m_discount = Convert.ToDouble(reader["Descuetos"]);
-                m_invoicevendor = reader["Factura Vendedor"].ToString();
+                SqlDataReader reader = cmd.ExecuteReader();
+
+                if (reader.Read())
+                {
+                    m_invoice = Convert.ToInt32(reader["Codigo Factuta"]);
+                    m_date = Convert.ToDateTime(reader["Fecha Factura"]);
+                    m_user = reader["Usuario Creador"].ToString();
+                    m_vendor = Convert.ToInt32(reader["Codigo Vendedor"]);
+                    m_receiver = reader["Recibido Por"].ToString();
+                    m_order = Convert.ToInt32(reader["Numero Orden"]);
+                    m_totalamount = Convert.ToDouble(reader["Total Facturado"]);
+                    m_totaltaxes = Convert.ToDouble(reader["Total Impuestos"]);
+                    m_discount = Convert.ToDouble(reader["Descuetos"]);
+                    m_invoicevendor = reader["Factura Vendedor"].ToString();
 
 
+                }
+                reader.Close();
+                cnn.Close();
             }
-            reader.Close();
-            cnn.Close();
+            finally { cnn.Close(); }
         }
     }
 

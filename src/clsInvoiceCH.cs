@@ -198,32 +198,36 @@ namespace solutions
 			SolutionsCnn.Open();
 
 			//Populate Variable
-			SqlDataReader rs;
-			// The same command runs a second time to populate the fields, so the header is read
-			// twice per call.
-			rs = cmd.ExecuteReader();
-			// Only the first matching row is used; if none match, every field keeps its previous
-			// value, and the invoice key stays as passed to the constructor.
-			if(rs.Read())
+			try
 			{
-				// The key is overwritten with the stored value, which may differ from the argument
-				// in case or padding.
-				m_invchInvoice         = rs["INVCHINVOICE"].ToString();
-				m_invchDateTime        = Convert.ToDateTime(rs["INVCHDATETIME"]);
-				m_invchCustID          = rs["INVCHCUSTID"].ToString();
-				m_invchCustName        = rs["INVCHCUSTNAME"].ToString();
-				m_invchRNC             = rs["INVCHRNC"].ToString();
-				m_invchCachierName     = rs["INVCHCACHIERNAME"].ToString();
-				m_invchCachierID       = rs["INVCHCACHIERID"].ToString();
-				m_invchSubtotal        = Convert.ToDouble(rs["INVCHSUBTOTAL"]);
-				m_invchTaxes           = Convert.ToDouble(rs["INVCHTAXES"]);
-				m_invchTotal           = Convert.ToDouble(rs["INVCHTOTAL"]);
-				m_invchStatus          = rs["INVCHSTATUS"].ToString();
-			}
-			rs.Close();
+				SqlDataReader rs;
+				// The same command runs a second time to populate the fields, so the header is read
+				// twice per call.
+				rs = cmd.ExecuteReader();
+				// Only the first matching row is used; if none match, every field keeps its previous
+				// value, and the invoice key stays as passed to the constructor.
+				if(rs.Read())
+				{
+					// The key is overwritten with the stored value, which may differ from the argument
+					// in case or padding.
+					m_invchInvoice         = rs["INVCHINVOICE"].ToString();
+					m_invchDateTime        = Convert.ToDateTime(rs["INVCHDATETIME"]);
+					m_invchCustID          = rs["INVCHCUSTID"].ToString();
+					m_invchCustName        = rs["INVCHCUSTNAME"].ToString();
+					m_invchRNC             = rs["INVCHRNC"].ToString();
+					m_invchCachierName     = rs["INVCHCACHIERNAME"].ToString();
+					m_invchCachierID       = rs["INVCHCACHIERID"].ToString();
+					m_invchSubtotal        = Convert.ToDouble(rs["INVCHSUBTOTAL"]);
+					m_invchTaxes           = Convert.ToDouble(rs["INVCHTAXES"]);
+					m_invchTotal           = Convert.ToDouble(rs["INVCHTOTAL"]);
+					m_invchStatus          = rs["INVCHSTATUS"].ToString();
+				}
+				rs.Close();
 
-			//Close Connection
-			SolutionsCnn.Close();
+				//Close Connection
+				SolutionsCnn.Close();
+			}
+			finally { SolutionsCnn.Close(); }
 		}
 	}
 }

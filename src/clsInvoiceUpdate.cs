@@ -121,6 +121,7 @@ namespace solutions
                 throw new ApplicationException("LLamar a Marco or send a email to marco@mail.example "
                     + ex.Message);
             }
+            finally { cnn.Close(); }
         }
 
         private void HandleRowUpdated(object sender, SqlRowUpdatedEventArgs e)

@@ -131,9 +131,8 @@ public class clsPrintInvoice:PrintDocument
 		y = y + 20;
 
 
-		// Unlike the constructor, this compares the untrimmed RNC, so an RNC of spaces prints the
-		// company name and an RNC line here.
-		if (m_RNC != "")
+		// As in the constructor, an RNC of spaces counts as none.
+		if (m_RNC.Trim() != "")
 		{
 			textToPrint="Vendido a: " + m_Company;
 			e.Graphics.DrawString(textToPrint, printFont2, Brushes.Black, x, y);
@@ -144,7 +143,7 @@ public class clsPrintInvoice:PrintDocument
 			e.Graphics.DrawString(textToPrint, printFont2, Brushes.Black, x, y);
 		}
 
-		if (m_RNC != "")
+		if (m_RNC.Trim() != "")
 		{
 			x = 0f;
 			y = y + 20;
@@ -264,6 +263,8 @@ public class clsPrintInvoice:PrintDocument
 		y = y + 100;
 		textToPrint = String.Format("{0}\n\n\n{1}","","");
 		e.Graphics.DrawString(textToPrint, printFont2, Brushes.Black, x, y);
+		printFont.Dispose();
+		printFont2.Dispose();
 	}
 }
 }

@@ -122,6 +122,9 @@ namespace solutions.Tests
                 Assert.Equal(new[] { a, b }, lines.Select(r => r["Codigo Articulo"].ToString()).OrderBy(s => s == b));
                 Assert.All(lines, r => Assert.Equal(invoice, Convert.ToInt32(r["Numero Factura"])));
             }
+            clsInvoice found = new clsInvoice { proOrder = order };
+            found.getInvoiceData();
+            Assert.Equal(vendor, found.proVendor);
         }
 
         [Fact]
