@@ -137,7 +137,7 @@ namespace solutions
             param = da.DeleteCommand.Parameters;
 
             param.Add("@rncNumber", SqlDbType.Char, 0, "RNC Cliente");
-            param.Add("@rncCompanyName", SqlDbType.Int, 0, "Nombre Compania");
+            param.Add("@rncCompanyName", SqlDbType.Char, 0, "Nombre Compania");
             p1.SourceVersion = DataRowVersion.Original;
 
             

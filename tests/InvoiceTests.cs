@@ -91,6 +91,21 @@ namespace solutions.Tests
         }
 
         [Fact]
+        public void SavedRncIsRenamedAndDeleted()
+        {
+            string rnc = "U" + Key;
+            TestSupport.Sql("INSERT INTO Rnc (RNCNUMBER, RNCCOMPANY) VALUES (@p0, 'Empresa')", rnc);
+            clsRNC saved = new clsRNC(rnc);
+            Assert.True(saved.getRNC());
+            saved.getTable.Rows[0]["Nombre Compania"] = "Empresa Nueva";
+            saved.updateRNC(saved.getTable);
+            Assert.Equal("Empresa Nueva", TestSupport.Sql("SELECT RNCCOMPANY FROM Rnc WHERE RNCNUMBER = @p0", rnc));
+            saved.getTable.Rows[0].Delete();
+            saved.updateRNC(saved.getTable);
+            Assert.Null(TestSupport.Sql("SELECT RNCCOMPANY FROM Rnc WHERE RNCNUMBER = @p0", rnc));
+        }
+
+        [Fact]
         public void WrongEntriesGetMessageAndNothingIsMade()
         {
             string a = NewItem("A3", 10, 10);
