@@ -98,58 +98,61 @@ namespace solutions
             SqlConnection objConn = new SqlConnection();
             objConn = GetSolutionsCnn();
             objConn.Open();
-
-            //Create a string
-            string sqlSelect = "";
-            // A company code of zero means no code was given, so the query stays empty unless an
-            // RNC is set.
-            if (m_companyID != (0))
+            try
             {
-                sqlSelect = "Select COMPREFE as [Codigo Compania], COMPDATE as [Fecha Creacion], COMPUSER as [Usuario Creador], COMPNAME as [Nombre Compania], COMPRNC as [RNC], COMPTELE as [Telefono Compania], COMPFAXES as [Faxes Compania], COMPADDRESS as [Direccion Compania]  from Company Where  COMPREFE = '" + m_companyID.ToString() + "' ";
-            }
-            // Checked after the code, so a nonempty RNC replaces the code query and decides the
-            // lookup.
-            if (m_RNC != null && m_RNC != "")
-            {
-                sqlSelect = "Select COMPREFE as [Codigo Compania], COMPDATE as [Fecha Creacion], COMPUSER as [Usuario Creador], COMPNAME as [Nombre Compania], COMPRNC as [RNC], COMPTELE as [Telefono Compania], COMPFAXES as [Faxes Compania], COMPADDRESS as [Direccion Compania]  from Company Where  COMPRNC = @CompRNC ";
-            }
-            m_Da = new SqlDataAdapter(sqlSelect, objConn);
-            // Added even when the code query is used, which ignores it; the ?? "" keeps a null RNC
-            // from reaching AddWithValue.
-            m_Da.SelectCommand.Parameters.AddWithValue("@CompRNC", m_RNC ?? "");
-            m_Da.Fill(m_DS);
 
-            // Fill names the first result table "Table", so this is the grid's data source.
-            m_tblCompany = m_DS.Tables["Table"];
-            // Create the command and set its properties.
-            SqlCommand objCmd = new SqlCommand(sqlSelect, objConn);
-            objCmd.Parameters.AddWithValue("@CompRNC", m_RNC ?? "");
+                //Create a string
+                string sqlSelect = "";
+                // A company code of zero means no code was given, so the query stays empty unless an
+                // RNC is set.
+                if (m_companyID != (0))
+                {
+                    sqlSelect = "Select COMPREFE as [Codigo Compania], COMPDATE as [Fecha Creacion], COMPUSER as [Usuario Creador], COMPNAME as [Nombre Compania], COMPRNC as [RNC], COMPTELE as [Telefono Compania], COMPFAXES as [Faxes Compania], COMPADDRESS as [Direccion Compania]  from Company Where  COMPREFE = '" + m_companyID.ToString() + "' ";
+                }
+                // Checked after the code, so a nonempty RNC replaces the code query and decides the
+                // lookup.
+                if (m_RNC != null && m_RNC != "")
+                {
+                    sqlSelect = "Select COMPREFE as [Codigo Compania], COMPDATE as [Fecha Creacion], COMPUSER as [Usuario Creador], COMPNAME as [Nombre Compania], COMPRNC as [RNC], COMPTELE as [Telefono Compania], COMPFAXES as [Faxes Compania], COMPADDRESS as [Direccion Compania]  from Company Where  COMPRNC = @CompRNC ";
+                }
+                m_Da = new SqlDataAdapter(sqlSelect, objConn);
+                // Added even when the code query is used, which ignores it; the ?? "" keeps a null RNC
+                // from reaching AddWithValue.
+                m_Da.SelectCommand.Parameters.AddWithValue("@CompRNC", m_RNC ?? "");
+                m_Da.Fill(m_DS);
 
-            // Execute the command.
-            SqlDataReader dr = objCmd.ExecuteReader();
+                // Fill names the first result table "Table", so this is the grid's data source.
+                m_tblCompany = m_DS.Tables["Table"];
+                // Create the command and set its properties.
+                SqlCommand objCmd = new SqlCommand(sqlSelect, objConn);
+                objCmd.Parameters.AddWithValue("@CompRNC", m_RNC ?? "");
 
-            if (dr.Read())
-            {
-                result = true;
-                m_companyID = int.Parse(dr["Codigo Compania"].ToString());
-                // A null column reads back as an empty string, so the creation date then keeps its
-                // default value.
-                if (dr["Fecha Creacion"].ToString() != null && dr["Fecha Creacion"].ToString() != "")
-                    m_creationDate = Convert.ToDateTime(dr["Fecha Creacion"].ToString());
-                m_userCreator = dr["Usuario Creador"].ToString();
-                m_companyName = dr["Nombre Compania"].ToString();
-                m_RNC = dr["RNC"].ToString();
-                m_phone = dr["Telefono Compania"].ToString();
-                m_faxes = dr["Faxes Compania"].ToString();
-                m_address = dr["Direccion Compania"].ToString();
+                // Execute the command.
+                SqlDataReader dr = objCmd.ExecuteReader();
+
+                if (dr.Read())
+                {
+                    result = true;
+                    m_companyID = int.Parse(dr["Codigo Compania"].ToString());
+                    // A null column reads back as an empty string, so the creation date then keeps its
+                    // default value.
+                    if (dr["Fecha Creacion"].ToString() != null && dr["Fecha Creacion"].ToString() != "")
+                        m_creationDate = Convert.ToDateTime(dr["Fecha Creacion"].ToString());
+                    m_userCreator = dr["Usuario Creador"].ToString();
+                    m_companyName = dr["Nombre Compania"].ToString();
+                    m_RNC = dr["RNC"].ToString();
+                    m_phone = dr["Telefono Compania"].ToString();
+                    m_faxes = dr["Faxes Compania"].ToString();
+                    m_address = dr["Direccion Compania"].ToString();
+                }
+
+                else
+                {
+                    result = false;
+                }
+                dr.Close();
             }
-
-            else
-            {
-                result = false;
-            }
-            dr.Close();
-            objConn.Close();
+            finally { objConn.Close(); }
             return result;
         }
         /// <summary>

@@ -77,27 +77,30 @@ namespace solutions
 
 
                 cn.Open();
-
-                SqlCommand myCommand = cn.CreateCommand();
-                myCommand.Parameters.Add(param);
-                myCommand.CommandText = "SELECT * FROM EmploeeyGroup WHERE EMPLREFE = @Emploeey";
-
-                SqlDataReader myReader = myCommand.ExecuteReader();
-                if (myReader.Read())
+                try
                 {
 
-                    m_EMPLREFE = Convert.ToInt32(myReader["EMPLREFE"]);
-                    // The position is read from the EMPLDESCRI column.
-                    m_EMPLPOSITION = myReader["EMPLDESCRI"].ToString();
-                    // Convert.ToDateTime throws on a null EMPLDATE. That exception is not a
-                    // SqlException, so it is not wrapped.
-                    m_EMPLDATE = Convert.ToDateTime(myReader["EMPLDATE"]);
-                    m_EMPLUSER = myReader["EMPLUSER"].ToString();
+                    SqlCommand myCommand = cn.CreateCommand();
+                    myCommand.Parameters.Add(param);
+                    myCommand.CommandText = "SELECT * FROM EmploeeyGroup WHERE EMPLREFE = @Emploeey";
 
+                    SqlDataReader myReader = myCommand.ExecuteReader();
+                    if (myReader.Read())
+                    {
+
+                        m_EMPLREFE = Convert.ToInt32(myReader["EMPLREFE"]);
+                        // The position is read from the EMPLDESCRI column.
+                        m_EMPLPOSITION = myReader["EMPLDESCRI"].ToString();
+                        // Convert.ToDateTime throws on a null EMPLDATE. That exception is not a
+                        // SqlException, so it is not wrapped.
+                        m_EMPLDATE = Convert.ToDateTime(myReader["EMPLDATE"]);
+                        m_EMPLUSER = myReader["EMPLUSER"].ToString();
+
+                    }
+
+                    myReader.Close();
                 }
-
-                myReader.Close();
-                cn.Close();
+                finally { cn.Close(); }
 
             }
             catch (SqlException ex)

@@ -130,38 +130,41 @@ namespace solutions
 				parm.Value = mOrder;
 
 				myConnection.Open();
-
-
-				SqlCommand myCommand = myConnection.CreateCommand();
-
-				myCommand.Parameters.Add(parm);
-
-				// This parameterized command is never executed; the rows come only from the
-				// adapter below.
-				myCommand.CommandText = "SELECT * FROM OrderDetails WHERE ORDDREFE = @Order";
-
-				// Both branches build the same query, so 999999 is not special here.
-				if (mOrder == 999999)
+				try
 				{
-					m_rtnDa = new SqlDataAdapter(
-						"SELECT a.ORDDORDERNUMBER as [Numero Orden],a.ORDDITEM as[Codigo Articulo], b.ITEMDESCRI as [Descripcion Articulo] , b.ITEMQUANTITY as [Cantidad Existende],b.ITEMPRICE as [Precion Venta], a.ORDDQUANTITY as [Cantidad Ordenada],a.ORDDDEDATE as [Fecha Orden] ,  a.ORDDORDERCOST as [Costo Orden], a.ORDDQUTRECI [Recibido Hoy] FROM OrderDetails a,Items b WHERE a.ORDDORDERNUMBER = '" + mOrder.ToString() + "' and a.ORDDITEM = b.ITEMNUMBER", myConnection);
+
+
+					SqlCommand myCommand = myConnection.CreateCommand();
+
+					myCommand.Parameters.Add(parm);
+
+					// This parameterized command is never executed; the rows come only from the
+					// adapter below.
+					myCommand.CommandText = "SELECT * FROM OrderDetails WHERE ORDDREFE = @Order";
+
+					// Both branches build the same query, so 999999 is not special here.
+					if (mOrder == 999999)
+					{
+						m_rtnDa = new SqlDataAdapter(
+							"SELECT a.ORDDORDERNUMBER as [Numero Orden],a.ORDDITEM as[Codigo Articulo], b.ITEMDESCRI as [Descripcion Articulo] , b.ITEMQUANTITY as [Cantidad Existende],b.ITEMPRICE as [Precion Venta], a.ORDDQUANTITY as [Cantidad Ordenada],a.ORDDDEDATE as [Fecha Orden] ,  a.ORDDORDERCOST as [Costo Orden], a.ORDDQUTRECI [Recibido Hoy] FROM OrderDetails a,Items b WHERE a.ORDDORDERNUMBER = '" + mOrder.ToString() + "' and a.ORDDITEM = b.ITEMNUMBER", myConnection);
+					}
+					else
+					{
+						// The inner join on Items drops any order line whose item no longer exists in
+						// Items.
+						m_rtnDa = new SqlDataAdapter(
+							"SELECT a.ORDDORDERNUMBER as [Numero Orden],a.ORDDITEM as[Codigo Articulo], b.ITEMDESCRI as [Descripcion Articulo] , b.ITEMQUANTITY as [Cantidad Existende],b.ITEMPRICE as [Precion Venta], a.ORDDQUANTITY as [Cantidad Ordenada],a.ORDDDEDATE as [Fecha Orden] ,  a.ORDDORDERCOST as [Costo Orden], a.ORDDQUTRECI [Recibido Hoy] FROM OrderDetails a,Items b WHERE a.ORDDORDERNUMBER = '" + mOrder.ToString() + "' and a.ORDDITEM = b.ITEMNUMBER"
+							, myConnection);
+					}
+
+					m_rtnDs = new DataSet();
+					m_rtnDa.Fill(m_rtnDs);	
+
+					// "Table" is the default name Fill gives the first result table.
+					m_tblOrderD = m_rtnDs.Tables["Table"];
+
 				}
-				else
-				{
-					// The inner join on Items drops any order line whose item no longer exists in
-					// Items.
-					m_rtnDa = new SqlDataAdapter(
-						"SELECT a.ORDDORDERNUMBER as [Numero Orden],a.ORDDITEM as[Codigo Articulo], b.ITEMDESCRI as [Descripcion Articulo] , b.ITEMQUANTITY as [Cantidad Existende],b.ITEMPRICE as [Precion Venta], a.ORDDQUANTITY as [Cantidad Ordenada],a.ORDDDEDATE as [Fecha Orden] ,  a.ORDDORDERCOST as [Costo Orden], a.ORDDQUTRECI [Recibido Hoy] FROM OrderDetails a,Items b WHERE a.ORDDORDERNUMBER = '" + mOrder.ToString() + "' and a.ORDDITEM = b.ITEMNUMBER"
-						, myConnection);
-				}
-
-				m_rtnDs = new DataSet();
-				m_rtnDa.Fill(m_rtnDs);	
-
-				// "Table" is the default name Fill gives the first result table.
-				m_tblOrderD = m_rtnDs.Tables["Table"];
-
-				myConnection.Close();
+				finally { myConnection.Close(); }
 			}
 			catch (SqlException sqlexp)
 			{

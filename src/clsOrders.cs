@@ -143,47 +143,50 @@ namespace solutions
 				parm.Value = mOrder;
 
 				myConnection.Open();
-
-				// Both branches build the same query, so 999999 gets no different treatment here.
-				if (mOrder ==999999)
+				try
 				{
-					m_rtDa = new SqlDataAdapter(
-						"SELECT ORDEREFE as tORDEREFE,ORDEDATE as tORDEDATE,  ORDEDATEWANT as tORDEDATEWANT,ORDEUSER as tORDEUSER,ORDEVENDOR as tORDEVENDOR   FROM Orders where ORDEREFE ='" + mOrder.ToString() + "'", myConnection);
+
+					// Both branches build the same query, so 999999 gets no different treatment here.
+					if (mOrder ==999999)
+					{
+						m_rtDa = new SqlDataAdapter(
+							"SELECT ORDEREFE as tORDEREFE,ORDEDATE as tORDEDATE,  ORDEDATEWANT as tORDEDATEWANT,ORDEUSER as tORDEUSER,ORDEVENDOR as tORDEVENDOR   FROM Orders where ORDEREFE ='" + mOrder.ToString() + "'", myConnection);
+					}
+					else
+					{
+						m_rtDa = new SqlDataAdapter(
+							"SELECT ORDEREFE as tORDEREFE,ORDEDATE as tORDEDATE,  ORDEDATEWANT as tORDEDATEWANT,ORDEUSER as tORDEUSER,ORDEVENDOR as tORDEVENDOR   FROM Orders where ORDEREFE ='" + mOrder.ToString() + "'", myConnection);
+					}
+
+					// rtnDs and rtDa are only set after getOrderData runs; until then they are null.
+					m_rtDs = new DataSet();
+					m_rtDa.Fill(m_rtDs);
+
+
+					SqlCommand myCommand = myConnection.CreateCommand();
+
+					// This parameter is attached but the command text below never references @Order,
+					// so the value is unused.
+					myCommand.Parameters.Add(parm);
+
+					myCommand.CommandText = "SELECT * FROM Orders WHERE ORDEREFE = '" + mOrder.ToString() + "'";
+					SqlDataReader dr = myCommand.ExecuteReader();
+					// Only the first matching row is read; if none match, the fields keep their
+					// previous values.
+					if (dr.Read())
+					{
+						m_ORDEREFE = Convert.ToInt32(dr["ORDEREFE"]); ;
+						m_ORDEDATDE = Convert.ToDateTime(dr["ORDEDATE"]);
+						m_ORDEDATEWANT = Convert.ToDateTime(dr["ORDEDATEWANT"]);
+						m_ORDEUSER = dr["ORDEUSER"].ToString();
+						// ORDEPREORITY is never loaded here, so clsORDEPREORITY stays at whatever was
+						// last assigned.
+						m_ORDEVENDOR = Convert.ToInt32( dr["ORDEVENDOR"]);
+
+					}
+					dr.Close();
 				}
-				else
-				{
-					m_rtDa = new SqlDataAdapter(
-						"SELECT ORDEREFE as tORDEREFE,ORDEDATE as tORDEDATE,  ORDEDATEWANT as tORDEDATEWANT,ORDEUSER as tORDEUSER,ORDEVENDOR as tORDEVENDOR   FROM Orders where ORDEREFE ='" + mOrder.ToString() + "'", myConnection);
-				}
-
-				// rtnDs and rtDa are only set after getOrderData runs; until then they are null.
-				m_rtDs = new DataSet();
-				m_rtDa.Fill(m_rtDs);
-
-
-				SqlCommand myCommand = myConnection.CreateCommand();
-
-				// This parameter is attached but the command text below never references @Order,
-				// so the value is unused.
-				myCommand.Parameters.Add(parm);
-
-				myCommand.CommandText = "SELECT * FROM Orders WHERE ORDEREFE = '" + mOrder.ToString() + "'";
-				SqlDataReader dr = myCommand.ExecuteReader();
-				// Only the first matching row is read; if none match, the fields keep their
-				// previous values.
-				if (dr.Read())
-				{
-					m_ORDEREFE = Convert.ToInt32(dr["ORDEREFE"]); ;
-					m_ORDEDATDE = Convert.ToDateTime(dr["ORDEDATE"]);
-					m_ORDEDATEWANT = Convert.ToDateTime(dr["ORDEDATEWANT"]);
-					m_ORDEUSER = dr["ORDEUSER"].ToString();
-					// ORDEPREORITY is never loaded here, so clsORDEPREORITY stays at whatever was
-					// last assigned.
-					m_ORDEVENDOR = Convert.ToInt32( dr["ORDEVENDOR"]);
-
-				}
-				dr.Close();
-				myConnection.Close();
+				finally { myConnection.Close(); }
 
 			}
 			catch (SqlException sqlexp)

@@ -61,39 +61,42 @@ namespace solutions
             SqlConnection objConn = new SqlConnection();
             objConn = GetSolutionsCnn();
             objConn.Open();
-            //Create a string
-            string sqlSelect = "Select RNCREFE as [RNC Referencia], RNCNUMBER as [RNC Cliente], RNCCOMPANY as [Nombre Compania]  from Rnc Where Rtrim(RNCNUMBER) = @rncNumber ";
-            m_Da = new SqlDataAdapter(sqlSelect, objConn);
-            // Both sides are trimmed so a padded stored number matches input with or without
-            // trailing spaces. m_rcnNumber must not be null here, or Trim throws.
-            m_Da.SelectCommand.Parameters.AddWithValue("@rncNumber", this.m_rcnNumber.Trim());
-            m_Da.Fill(m_DS);
-            // Fill names the first result table "Table", which becomes getTable.
-            this.m_tblVendor = this.m_DS.Tables["Table"];
-            // Create the command and set its properties.        
+            try
+            {
+                //Create a string
+                string sqlSelect = "Select RNCREFE as [RNC Referencia], RNCNUMBER as [RNC Cliente], RNCCOMPANY as [Nombre Compania]  from Rnc Where Rtrim(RNCNUMBER) = @rncNumber ";
+                m_Da = new SqlDataAdapter(sqlSelect, objConn);
+                // Both sides are trimmed so a padded stored number matches input with or without
+                // trailing spaces. m_rcnNumber must not be null here, or Trim throws.
+                m_Da.SelectCommand.Parameters.AddWithValue("@rncNumber", this.m_rcnNumber.Trim());
+                m_Da.Fill(m_DS);
+                // Fill names the first result table "Table", which becomes getTable.
+                this.m_tblVendor = this.m_DS.Tables["Table"];
+                // Create the command and set its properties.        
             
-            SqlCommand objCmd = new SqlCommand(sqlSelect, objConn);
-            objCmd.Parameters.AddWithValue("@rncNumber", this.m_rcnNumber.Trim());
+                SqlCommand objCmd = new SqlCommand(sqlSelect, objConn);
+                objCmd.Parameters.AddWithValue("@rncNumber", this.m_rcnNumber.Trim());
 
-            // Execute the command.
-            SqlDataReader dr = objCmd.ExecuteReader();
+                // Execute the command.
+                SqlDataReader dr = objCmd.ExecuteReader();
 
-            // Only the first match is used, and rncNumber is replaced by the stored value, which
-            // may carry padding.
-            if (dr.Read())
-            {
-                result = true;
-                this.m_rcnNumber = dr["RNC Cliente"].ToString();
-                this.m_CompanyName = dr["Nombre Compania"].ToString();
+                // Only the first match is used, and rncNumber is replaced by the stored value, which
+                // may carry padding.
+                if (dr.Read())
+                {
+                    result = true;
+                    this.m_rcnNumber = dr["RNC Cliente"].ToString();
+                    this.m_CompanyName = dr["Nombre Compania"].ToString();
 
+                }
+
+                else
+                {
+                    result = false;
+                }
+                dr.Close();
             }
-
-            else
-            {
-                result = false;
-            }
-            dr.Close();
-            objConn.Close();
+            finally { objConn.Close(); }
             return result;
 
         }

@@ -58,31 +58,34 @@ namespace solutions
             SqlConnection objConn = new SqlConnection();
             objConn = GetSolutionsCnn();
             objConn.Open();
-            //Create a string
-            string sqlSelect = "Select VENDCODE as [Codigo Vendedor], VENDNAME as [Nombre Vendedor], VENDCELLPHONE as [Celular Vendedor], VENDCOMPANY as [Codigo Compania]  from vendor Where  vendor.VENDCODE = '" + m_vendorID.ToString() + "' ";
-            m_Da = new SqlDataAdapter(sqlSelect, objConn);
-            m_Da.Fill(m_DS);
-            // Fill names the first result table "Table", so this is the grid's data source.
-            this.m_tblVendor = this.m_DS.Tables["Table"];
-            // Create the command and set its properties.
-            SqlCommand objCmd = new SqlCommand(sqlSelect, objConn);
-
-            // Execute the command.
-            SqlDataReader dr = objCmd.ExecuteReader();
-
-            if (dr.Read())
+            try
             {
-                result = true;
-                this.m_vendorName = dr["Nombre Vendedor"].ToString();
+                //Create a string
+                string sqlSelect = "Select VENDCODE as [Codigo Vendedor], VENDNAME as [Nombre Vendedor], VENDCELLPHONE as [Celular Vendedor], VENDCOMPANY as [Codigo Compania]  from vendor Where  vendor.VENDCODE = '" + m_vendorID.ToString() + "' ";
+                m_Da = new SqlDataAdapter(sqlSelect, objConn);
+                m_Da.Fill(m_DS);
+                // Fill names the first result table "Table", so this is the grid's data source.
+                this.m_tblVendor = this.m_DS.Tables["Table"];
+                // Create the command and set its properties.
+                SqlCommand objCmd = new SqlCommand(sqlSelect, objConn);
 
-            }
+                // Execute the command.
+                SqlDataReader dr = objCmd.ExecuteReader();
 
-            else
-            {
-                result = false;
+                if (dr.Read())
+                {
+                    result = true;
+                    this.m_vendorName = dr["Nombre Vendedor"].ToString();
+
+                }
+
+                else
+                {
+                    result = false;
+                }
+                dr.Close();
             }
-            dr.Close();
-            objConn.Close();
+            finally { objConn.Close(); }
             return result;
 
         }

@@ -51,6 +51,14 @@ namespace solutions.Tests
         }
 
         [Fact]
+        public void CompanyLookupThatFailsClosesItsConnection()
+        {
+            clsCompany company = new clsCompany(0);
+            Assert.ThrowsAny<Exception>(() => company.getCompany());
+            Assert.Equal(ConnectionState.Closed, company.getDa.SelectCommand.Connection.State);
+        }
+
+        [Fact]
         public void VendorIsAddedFoundChangedAndDeleted()
         {
             string name = "Vendedor " + DateTime.Now.Ticks;
