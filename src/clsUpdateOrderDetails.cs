@@ -75,7 +75,7 @@ namespace solutions
 			myConnection = GetSolutionsCnn();
 
 			// The connection is opened before Update, so the adapter keeps it open; it is closed
-			// only on success.
+			// after Update, whether or not it throws.
 			myConnection.Open();
 
 		    daInsertOrderCmd = "Insert into OrderDetails  (ORDDORDERNUMBER, ORDDITEM,ORDDQUANTITY, ORDDQUTRECI, ORDDDEDATE,ORDDORDERCOST) Values  (@pOrderNumber, @pItem,@pQuantity, @pQuantityRecive,@pDate,@pCostInThisOrder)";
@@ -152,13 +152,16 @@ namespace solutions
 				// Rows are saved in table order; each successful delete triggers a stock
 				// adjustment in HandleRowUpdated.
 				da.Update(tbl);
-				da.RowUpdated -= new SqlRowUpdatedEventHandler(HandleRowUpdated);
-				myConnection.Close();
 			}
 			catch (SqlException sqlexp)
 			{
 
 				throw new ApplicationException("Call Marco or send an email to marco@mail.example " + sqlexp.Message);
+			}
+			finally
+			{
+				da.RowUpdated -= new SqlRowUpdatedEventHandler(HandleRowUpdated);
+				myConnection.Close();
 			}
 		}
 

@@ -130,21 +130,25 @@ namespace solutions
 
 			foreach (DataRow r in tbl.Rows)
 			{
-				int Order = Convert.ToInt32(r["tORDEREFE"]);
-				DateTime dDate = Convert.ToDateTime(r["tORDEDATE"]);
+				// A deleted row has no current values, and a new row may have no key or date yet.
+				if (r.RowState == DataRowState.Deleted) continue;
+				int Order = r.IsNull("tORDEREFE") ? 0 : Convert.ToInt32(r["tORDEREFE"]);
+				DateTime dDate = r.IsNull("tORDEDATE") ? DateTime.MinValue : Convert.ToDateTime(r["tORDEDATE"]);
 			}
 			try
 			{
 				// With several changed rows, clsReturnOrder ends up holding the number of the last
 				// inserted or updated row.
 				da.Update(tbl);
-				// If Update throws, this line is skipped and the handler stays attached to the
-				// shared adapter.
-				da.RowUpdated -= new SqlRowUpdatedEventHandler(HandleRowUpdated);
 			}
 			catch (SqlException sqlexp)
 			{
 				throw new ApplicationException("LLamar a Marco or send an email to marco@mail.example " + sqlexp.Message);
+			}
+			finally
+			{
+				// Detached even when Update throws, so the shared adapter does not gather handlers.
+				da.RowUpdated -= new SqlRowUpdatedEventHandler(HandleRowUpdated);
 			}
 		}
 
