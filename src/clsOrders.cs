@@ -176,12 +176,16 @@ namespace solutions
 					if (dr.Read())
 					{
 						m_ORDEREFE = Convert.ToInt32(dr["ORDEREFE"]); ;
-						m_ORDEDATDE = Convert.ToDateTime(dr["ORDEDATE"]);
-						m_ORDEDATEWANT = Convert.ToDateTime(dr["ORDEDATEWANT"]);
+						// A blank date or vendor keeps its field as it was.
+						if (dr["ORDEDATE"] != DBNull.Value)
+							m_ORDEDATDE = Convert.ToDateTime(dr["ORDEDATE"]);
+						if (dr["ORDEDATEWANT"] != DBNull.Value)
+							m_ORDEDATEWANT = Convert.ToDateTime(dr["ORDEDATEWANT"]);
 						m_ORDEUSER = dr["ORDEUSER"].ToString();
 						// ORDEPREORITY is never loaded here, so clsORDEPREORITY stays at whatever was
 						// last assigned.
-						m_ORDEVENDOR = Convert.ToInt32( dr["ORDEVENDOR"]);
+						if (dr["ORDEVENDOR"] != DBNull.Value)
+							m_ORDEVENDOR = Convert.ToInt32( dr["ORDEVENDOR"]);
 
 					}
 					dr.Close();
@@ -191,8 +195,7 @@ namespace solutions
 			}
 			catch (SqlException sqlexp)
 			{
-				// Only SqlException is wrapped; other failures, such as a null column in
-				// Convert.ToDateTime, propagate unchanged.
+				// Only SqlException is wrapped; other failures propagate unchanged.
 				throw new ApplicationException(sqlexp.Message);
 			}
 		}

@@ -96,6 +96,30 @@ namespace solutions.Tests
         }
 
         [Fact]
+        public void HeaderWithBlankCellsReopensAndASavedHeaderIsDeleted()
+        {
+            using (frmOrderAndPurchase form = new frmOrderAndPurchase())
+            {
+                form.Show();
+                Search(form, 0);
+                AddRow(form, "Order");
+                Assert.Equal(0, Click(form, "btnGuardar"));
+                Assert.Single(Grid(form, "Order").Rows);
+                int order = NewOrder(form, NewVendor(Key()), NewItem(), NewItem());
+                Grid(form, "Order").Rows[0].Delete();
+                Assert.Equal(0, Click(form, "btnGuardar"));
+                Assert.Null(TestSupport.Sql("SELECT ORDEREFE FROM Orders WHERE ORDEREFE = @p0", order));
+            }
+            clsOrders none = new clsOrders(0);
+            none.getOrderData();
+            DataTable tbl = none.rtnDs.Tables["Table"];
+            tbl.Rows.Add(null, null, DateTime.Today, "ana", 1);
+            clsUpdateOrders update = new clsUpdateOrders(none.rtDa, tbl);
+            update.getUpdateData();
+            Assert.Equal("ana", TestSupport.Sql("SELECT ORDEUSER FROM Orders WHERE ORDEREFE = @p0", update.clsReturnOrder));
+        }
+
+        [Fact]
         public void SupplierInvoiceWithTwoLinesShowsWhenTheOrderIsFound()
         {
             string a = NewItem(), b = NewItem(), vendorInvoice = Key();
