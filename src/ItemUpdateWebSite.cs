@@ -34,6 +34,8 @@ namespace solutions
                     SqlConnection cnnmssql = new SqlConnection(cnnmsqlx);
 
                     cnnmssql.Open();
+                    try
+                    {
 
                     SqlCommand cmdmssql = new SqlCommand("SP_Item_Update", cnnmssql);
 
@@ -196,6 +198,8 @@ namespace solutions
                     // The row count that ExecuteNonQuery returns is not checked. An update that
                     // matches no item still reaches the success return.
                     cmdmssql.ExecuteNonQuery();
+                    }
+                    finally { cnnmssql.Close(); }
                 }
 
 
@@ -232,6 +236,8 @@ namespace solutions
                     SqlConnection cnnmssql = new SqlConnection(cnnmsqlx);
 
                     cnnmssql.Open();
+                    try
+                    {
 
                     SqlCommand cmdmssql = new SqlCommand("SP_Item_Insert", cnnmssql);
 
@@ -383,6 +389,8 @@ namespace solutions
                     // Any constraint or duplicate-key error raised by the procedure comes back as
                     // an exception and is returned in the error message below.
                     cmdmssql.ExecuteNonQuery();
+                    }
+                    finally { cnnmssql.Close(); }
                 }
 
 
@@ -413,6 +421,8 @@ namespace solutions
                     SqlConnection cnnmssql = new SqlConnection(cnnmsqlx);
 
                     cnnmssql.Open();
+                    try
+                    {
 
                     SqlCommand cmdmssql = new SqlCommand("SP_Item_Delete", cnnmssql);
 
@@ -427,6 +437,8 @@ namespace solutions
                     // The affected row count is ignored. Deleting a number that does not exist
                     // still returns the success text.
                     cmdmssql.ExecuteNonQuery();
+                    }
+                    finally { cnnmssql.Close(); }
                 }
 
 
