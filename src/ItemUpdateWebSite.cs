@@ -456,8 +456,7 @@ namespace solutions
 
         /// <summary>
         /// Reads the website connection setting from a fixed local XML file. On any failure it
-        /// returns the exception message in place of the setting, so a caller cannot tell the two
-        /// apart by type alone.
+        /// returns null, so the caller's connection fails to open and returns its error text.
         /// </summary>
         public string GetConnectionString()
 
@@ -485,12 +484,12 @@ namespace solutions
 
             }
 
-            catch (Exception exs)
+            catch (Exception)
             {
                 // The reader is closed on the failure path as well, so the file is released before
-                // the error text is returned.
+                // null is returned.
                 xmlreader1.Close();
-                return exs.Message.ToString();
+                return null;
             }
 
             return conValue;
