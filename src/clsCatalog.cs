@@ -131,13 +131,13 @@ namespace solutions
                     param3.ParameterName = "@User";
                     param3.Value = m_CATAUSER ?? "";
                     cmd.Parameters.Add(param3);
-                    // Date, category and tax are written into the SQL text with the current
-                    // culture's ToString, so the server must accept that format.
+                    cmd.Parameters.AddWithValue("@Date", m_CATADATE);
+                    cmd.Parameters.AddWithValue("@Tax", m_CATATAX);
                     strSql = "UPDATE CatalogDepartment SET  CATADESCRI =   @Description" +
-                    "  ,CATADATE= '" + m_CATADATE.ToString() + "'" +
+                    "  ,CATADATE= @Date" +
                     ",CATAUSER= @User" +
                     ", CATACATEGORY= '" + m_CATACATEGORY.ToString() + "'" +
-                    ",CATATAX= '" + m_CATATAX.ToString() + "' " +
+                    ",CATATAX= @Tax " +
                     "WHERE CATAREFE = @Catalog";
                 }
                 else
@@ -184,8 +184,10 @@ namespace solutions
                 param3.ParameterName = "@User";
                 param3.Value = m_CATAUSER ?? "";
                 cmd.Parameters.Add(param3);
+                cmd.Parameters.AddWithValue("@Date", m_CATADATE);
+                cmd.Parameters.AddWithValue("@Tax", m_CATATAX);
                 cnn.Open();
-                string strSql = "INSERT INTO CatalogDepartment (CATADESCRI,CATADATE,CATAUSER,CATACATEGORY,CATATAX)VALUES(@Description,'" + m_CATADATE.ToString() + "' , @User, '" + m_CATACATEGORY.ToString() + "', '" + m_CATATAX.ToString() + "')";
+                string strSql = "INSERT INTO CatalogDepartment (CATADESCRI,CATADATE,CATAUSER,CATACATEGORY,CATATAX)VALUES(@Description,@Date , @User, '" + m_CATACATEGORY.ToString() + "', @Tax)";
 
                 cmd.CommandText = strSql;
                 if (cmd.ExecuteNonQuery() > 0)

@@ -1,4 +1,6 @@
 using System;
+using System.Globalization;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -75,6 +77,36 @@ namespace solutions.Tests
                 Assert.Equal(0, Rows("CatalogDepartment", "CATAREFE", code));
                 Click(form, "btnCateBorrar");
             }
+        }
+
+        [Fact]
+        public void CatalogDateAndTaxAreKeptUnderACommaCulture()
+        {
+            string cate = "Coma " + Guid.NewGuid().ToString("N").Substring(0, 8), name = cate + " depto";
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("es-ES");
+            try
+            {
+                using (frmCatalog form = new frmCatalog())
+                {
+                    form.Show();
+                    Box(form, "txtCateDescri").Text = Box(form, "txtCataCategory").Text = cate;
+                    Click(form, "btnCateAgregar");
+                    Box(form, "txtCataDescri").Text = name;
+                    Box(form, "txtCataTax").Text = "18.5";
+                    Assert.Equal(1, Click(form, "btnCataAgregar"));
+                    Box(form, "txtCataCode").Text = TestSupport.Sql("SELECT CATAREFE FROM CatalogDepartment WHERE CATADESCRI = @p0", name).ToString();
+                    Assert.Equal(18.5m, Convert.ToDecimal(TestSupport.Sql("SELECT CATATAX FROM CatalogDepartment WHERE CATADESCRI = @p0", name)));
+                    Box(form, "txtCataTax").Text = "16.5";
+                    Assert.Equal(1, Click(form, "btnCataActualizar"));
+                    Assert.Equal(16.5m, Convert.ToDecimal(TestSupport.Sql("SELECT CATATAX FROM CatalogDepartment WHERE CATADESCRI = @p0", name)));
+                    DateTime saved = Convert.ToDateTime(TestSupport.Sql("SELECT CATADATE FROM CatalogDepartment WHERE CATADESCRI = @p0", name));
+                    Assert.True(Math.Abs((DateTime.Now - saved).TotalMinutes) < 1);
+                    Click(form, "btnCataBorrar");
+                    Click(form, "btnCateBorrar");
+                }
+            }
+            finally { Thread.CurrentThread.CurrentCulture = culture; }
         }
 
         [Fact]
