@@ -120,12 +120,12 @@ namespace solutions
                 cmd.Parameters.Add(param);
                 string strSql;
                 // An empty description updates only CATACATEGORY. A null description takes the
-                // full branch, because null is not equal to "".
+                // full branch, because null is not equal to "", and is written as "".
                 if (m_CATADESCRI != "")
                 {
                     SqlParameter param2 = new SqlParameter();
                     param2.ParameterName = "@Description";
-                    param2.Value = m_CATADESCRI;
+                    param2.Value = m_CATADESCRI ?? "";
                     cmd.Parameters.Add(param2);
                     SqlParameter param3 = new SqlParameter();
                     param3.ParameterName = "@User";
