@@ -92,7 +92,7 @@ namespace solutions
 
             // create update string
 
-            string strSQLUpdate = "UPDATE SpecialHistory SET  SPECITEM = @ItemCode, SPECFROMDATE = @StartDate,SPECENDDATE=@EndDate,SPECDATE=@DateCreation,SPECPRICE=@Price, SPECQNTY = @Quantity, SPECCONDITION = @Condition WHERE SPECITEM = @ItemCode_old";
+            string strSQLUpdate = "UPDATE SpecialHistory SET  SPECITEM = @ItemCode, SPECFROMDATE = @StartDate,SPECENDDATE=@EndDate,SPECDATE=@DateCreation,SPECPRICE=@Price, SPECQNTY = @Quantity, SPECCONDITION = @Condition WHERE SPECITEM = @ItemCode_old AND SPECFROMDATE = @StartDate_old AND SPECENDDATE = @EndDate_old AND SPECDATE = @DateCreation_old AND SPECPRICE = @Price_old AND SPECQNTY = @Quantity_old AND SPECCONDITION = @Condition_old";
             myAd.UpdateCommand = new SqlCommand(strSQLUpdate, cn);
             paramInsert = myAd.UpdateCommand.Parameters;
             paramInsert.Add("@ItemCode", SqlDbType.Char, 0, "Item");
@@ -102,19 +102,31 @@ namespace solutions
             paramInsert.Add("@Price", SqlDbType.Decimal, 0, "Price");
             paramInsert.Add("@Quantity", SqlDbType.Decimal, 0, "Quantity");
             paramInsert.Add("@Condition", SqlDbType.Decimal, 0, "Condition");
-            // Bound to the Original version so that a row whose Item was edited still finds its
-            // stored rows.
+            // Bound to the Original version so that a row whose values were edited still finds its
+            // stored row: the table has no key, so the row is matched by all its columns.
             parameter = paramInsert.Add("@ItemCode_old", SqlDbType.Char, 0, "Item");
             parameter.SourceVersion = DataRowVersion.Original;
+            paramInsert.Add("@StartDate_old", SqlDbType.DateTime, 0, "Start Date").SourceVersion = DataRowVersion.Original;
+            paramInsert.Add("@EndDate_old", SqlDbType.DateTime, 0, "End Date").SourceVersion = DataRowVersion.Original;
+            paramInsert.Add("@DateCreation_old", SqlDbType.DateTime, 0, "Creation Date").SourceVersion = DataRowVersion.Original;
+            paramInsert.Add("@Price_old", SqlDbType.Decimal, 0, "Price").SourceVersion = DataRowVersion.Original;
+            paramInsert.Add("@Quantity_old", SqlDbType.Decimal, 0, "Quantity").SourceVersion = DataRowVersion.Original;
+            paramInsert.Add("@Condition_old", SqlDbType.Decimal, 0, "Condition").SourceVersion = DataRowVersion.Original;
 
             //Delete query
-            string strSQLDelete = "DELETE   from SpecialHistory  WHERE SPECITEM = @ItemCode";
+            string strSQLDelete = "DELETE   from SpecialHistory  WHERE SPECITEM = @ItemCode AND SPECFROMDATE = @StartDate_old AND SPECENDDATE = @EndDate_old AND SPECDATE = @DateCreation_old AND SPECPRICE = @Price_old AND SPECQNTY = @Quantity_old AND SPECCONDITION = @Condition_old";
             myAd.DeleteCommand = new SqlCommand(strSQLDelete, cn);
             paramInsert = myAd.DeleteCommand.Parameters;
             paramInsert.Add("@ItemCode", SqlDbType.Char, 0, "Item");
             parameter = paramInsert.Add("@ItemCode_old", SqlDbType.Char, 0, "Item");
 
             parameter.SourceVersion = DataRowVersion.Original;
+            paramInsert.Add("@StartDate_old", SqlDbType.DateTime, 0, "Start Date").SourceVersion = DataRowVersion.Original;
+            paramInsert.Add("@EndDate_old", SqlDbType.DateTime, 0, "End Date").SourceVersion = DataRowVersion.Original;
+            paramInsert.Add("@DateCreation_old", SqlDbType.DateTime, 0, "Creation Date").SourceVersion = DataRowVersion.Original;
+            paramInsert.Add("@Price_old", SqlDbType.Decimal, 0, "Price").SourceVersion = DataRowVersion.Original;
+            paramInsert.Add("@Quantity_old", SqlDbType.Decimal, 0, "Quantity").SourceVersion = DataRowVersion.Original;
+            paramInsert.Add("@Condition_old", SqlDbType.Decimal, 0, "Condition").SourceVersion = DataRowVersion.Original;
            
             // Rows are sent in table order on a connection the adapter opens itself. Rows already
             // sent before an error stay written.
