@@ -77,6 +77,8 @@ namespace solutions
                 param.ParameterName = "@Catalog";
                 param.Value = mCatalog;
                 cnn.Open();
+                try
+                {
                 SqlCommand cmd = cnn.CreateCommand();
                 cmd.Parameters.Add(param);
                 cmd.CommandText = "SELECT * FROM CatalogDepartment WHERE CATAREFE = @Catalog";
@@ -93,6 +95,8 @@ namespace solutions
                 }
                 reader.Close();
                 cnn.Close();
+                }
+                finally { cnn.Close(); }
 
             }
             catch (SqlException ex)
@@ -147,6 +151,8 @@ namespace solutions
                 }
 
                 cnn.Open();
+                try
+                {
                 cmd.CommandText = strSql;
                 if (cmd.ExecuteNonQuery() > 0)
                     Update = true;
@@ -154,6 +160,8 @@ namespace solutions
                     Update = false;
 
                 cnn.Close();
+                }
+                finally { cnn.Close(); }
 
             }
             catch (SqlException ex)
@@ -187,6 +195,8 @@ namespace solutions
                 cmd.Parameters.AddWithValue("@Date", m_CATADATE);
                 cmd.Parameters.AddWithValue("@Tax", m_CATATAX);
                 cnn.Open();
+                try
+                {
                 string strSql = "INSERT INTO CatalogDepartment (CATADESCRI,CATADATE,CATAUSER,CATACATEGORY,CATATAX)VALUES(@Description,@Date , @User, '" + m_CATACATEGORY.ToString() + "', @Tax)";
 
                 cmd.CommandText = strSql;
@@ -196,6 +206,8 @@ namespace solutions
                     insert = false;
 
                 cnn.Close();
+                }
+                finally { cnn.Close(); }
 
             }
             catch (SqlException ex)
@@ -220,6 +232,8 @@ namespace solutions
                 param.Value = mCatalog;
                 cmd.Parameters.Add(param);
                 cnn.Open();
+                try
+                {
                 string strSql = "DELETE FROM CatalogDepartment WHERE CATAREFE = @Catalog ";
                 cmd.CommandText = strSql;
                 if (cmd.ExecuteNonQuery() > 0)
@@ -228,6 +242,8 @@ namespace solutions
                     delete = false;
 
                 cnn.Close();
+                }
+                finally { cnn.Close(); }
 
             }
             catch (SqlException ex)

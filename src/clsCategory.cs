@@ -70,6 +70,8 @@ namespace solutions
 
 
                 cnn.Open();
+                try
+                {
                 SqlCommand cmd = cnn.CreateCommand();
                 cmd.Parameters.Add(param);
                 cmd.CommandText = "SELECT * FROM CategoryGroup WHERE CATEDESCRI=@pDescription";
@@ -86,6 +88,8 @@ namespace solutions
                 }
                 reader.Close();
                 cnn.Close();
+                }
+                finally { cnn.Close(); }
             }
             catch (SqlException ex)
             {
@@ -108,6 +112,8 @@ namespace solutions
                 param.Value = mCategory;
 
                 cnn.Open();
+                try
+                {
                 SqlCommand cmd = cnn.CreateCommand();
                 cmd.Parameters.Add(param);
                 cmd.CommandText = "SELECT * FROM CategoryGroup WHERE CATEREFE = @Category";
@@ -123,6 +129,8 @@ namespace solutions
                 }
                 reader.Close();
                 cnn.Close();
+                }
+                finally { cnn.Close(); }
 
             }
             catch (SqlException ex)
@@ -166,6 +174,8 @@ namespace solutions
                 param4.Value = m_CATEUSER;
                 cmd.Parameters.Add(param4);
                 cnn.Open();
+                try
+                {
                 string strSql = "UPDATE CategoryGroup SET  CATEDESCRI = @Description,CATEDATE= @Date " +
                 ",CATEUSER= @User WHERE CATEREFE = @Category";
                 cmd.CommandText = strSql;
@@ -174,6 +184,8 @@ namespace solutions
                 else
                     Update = false;
                 cnn.Close();
+                }
+                finally { cnn.Close(); }
             }
             catch (SqlException ex)
             {
@@ -211,6 +223,8 @@ namespace solutions
                 cmd.Parameters.Add(param4);
 
                 cnn.Open();
+                try
+                {
                 String strSql = "INSERT INTO CategoryGroup (CATEDESCRI,CATEDATE,CATEUSER)VALUES(@Description,@Date , @User)";
                 cmd.CommandText = strSql;
                 if (cmd.ExecuteNonQuery() > 0)
@@ -218,6 +232,8 @@ namespace solutions
                 else
                     insert = false;
                 cnn.Close();
+                }
+                finally { cnn.Close(); }
 
             }
             catch (SqlException ex)
@@ -245,6 +261,8 @@ namespace solutions
 
 
                 cnn.Open();
+                try
+                {
                 string strSql = "DELETE FROM CategoryGroup WHERE CATEREFE = @Category ";
 
                 cmd.CommandText = strSql;
@@ -254,6 +272,8 @@ namespace solutions
                     delete = false;
 
                 cnn.Close();
+                }
+                finally { cnn.Close(); }
 
             }
             catch (SqlException ex)

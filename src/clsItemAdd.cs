@@ -48,6 +48,8 @@ namespace solutions
 											  "WHERE ITEMNUMBER = @Item ";
 
 				sqlclCnn.Open();
+				try
+				{
 
 				sqlCmd.CommandText			= cmdString;
 				// itemsAdded is false when no item matches ITEMNUMBER, and no error is raised in
@@ -58,6 +60,8 @@ namespace solutions
 					m_add = false;
 
 				sqlclCnn.Close();		
+				}
+				finally { sqlclCnn.Close(); }
             }
 			catch(System.Data.SqlClient.SqlException ex)
 			{

@@ -161,6 +161,8 @@ namespace solutions
                 cn = GetSolutionsCnn();              
                 string tmpStr = "";
                 cn.Open();
+                try
+                {
 
                 SqlCommand myCommand = cn.CreateCommand();
 
@@ -212,6 +214,8 @@ namespace solutions
                 }
                 myReader.Close();
                 cn.Close();
+                }
+                finally { cn.Close(); }
   
             }
             catch (SqlException ex)

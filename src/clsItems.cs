@@ -186,6 +186,8 @@ namespace solutions
                 SqlConnection cn = new SqlConnection();
                 cn = GetSolutionsCnn();
                 cn.Open();
+                try
+                {
 
                 //create the SQL to select the data
                 string strSql ="SELECT a.ITEMNUMBER,a.ITEMDESCRI,a.ITEMDATE,a.ITEMUSER,a.ITEMUNICOMPRA,  a.ITEMUNIVENTA,a.ITEMQUANTITY,a.ITEMQTYSELL,a.ITEMPRICE,a.ITEMCATALOG,a.ITEMUBICA ,a.ITEMECG  " +
@@ -200,6 +202,8 @@ namespace solutions
                  mDa.Fill(tmpData);
                  mTbl = tmpData.Tables["Table"];
                  cn.Close();
+                }
+                finally { cn.Close(); }
             }
             catch (SqlException ex)
             {
@@ -235,6 +239,8 @@ namespace solutions
                        
 
                 cn.Open();
+                try
+                {
 
                 //create the SQL to select the data
                 string strSql = "SELECT a.ITEMNUMBER,a.ITEMDESCRI,a.ITEMDATE,a.ITEMUSER,a.ITEMUNICOMPRA,  a.ITEMUNIVENTA,a.ITEMQUANTITY,a.ITEMQTYSELL,a.ITEMPRICE,a.ITEMCATALOG,a.ITEMUBICA ,a.ITEMECG  " +
@@ -281,6 +287,8 @@ namespace solutions
                 }
                 myReader.Close();                
                 cn.Close();
+                }
+                finally { cn.Close(); }
 
              }
             catch (SqlException ex)
@@ -300,6 +308,8 @@ namespace solutions
             SqlConnection cn = new SqlConnection();
             cn = GetSolutionsCnn();
             cn.Open();
+            try
+            {
 
             string strSql = "Update Items SET ITEMQUANTITY  = (ITEMQUANTITY + @Quantity)  Where ITEMNUMBER = @Item";
             SqlCommand cmd = new SqlCommand(strSql, cn);
@@ -310,6 +320,8 @@ namespace solutions
 
             cmd.ExecuteNonQuery();
             cn.Close();           
+            }
+            finally { cn.Close(); }
         }
 
      /// <summary>

@@ -30,6 +30,8 @@ namespace solutions
             SqlConnection objConn = new SqlConnection();
             objConn = GetSolutionsCnn();
             objConn.Open();
+            try
+            {
 
 
             SqlCommand objCmd = objConn.CreateCommand();
@@ -44,6 +46,8 @@ namespace solutions
                 getDataItems = true;
             }
             objConn.Close();
+            }
+            finally { objConn.Close(); }
             return getDataItems;
         }
 

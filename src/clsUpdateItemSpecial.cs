@@ -136,6 +136,7 @@ namespace solutions
                 throw new ApplicationException("LLamar a Jorge or send a email to jorge@helpdesk.example " + ex.Message);
 
             }
+            finally { cn.Close(); }
         }
 
 
