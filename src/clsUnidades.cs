@@ -22,11 +22,12 @@ namespace solutions
 		public clsUnidades() {}
 
         /// <summary>
-        /// Copies UNIUNIDAD into Unidad when a row matches unidadReci exactly. The result flag is a
-        /// field, so once a lookup succeeds, later calls on the same object also return true.
+        /// Copies UNIUNIDAD into Unidad when a row matches unidadReci exactly, and returns whether
+        /// one did.
         /// </summary>
         public bool getUnidad()
         {
+            getDataItems = false;
             SqlConnection objConn = new SqlConnection();
             objConn = GetSolutionsCnn();
             objConn.Open();
