@@ -172,14 +172,14 @@ namespace solutions
                 if (mpassedDate)
                 {
                     tmpStr = "Select a.ITESITEM as [Item],a.ITESSTARTDATE as [Start Date],a.ITESENDDATE as [End Date],a.ITESDATE as [Date],a.ITESQTY as [Quantity] ,a.ITESPRICE as [Price],  " +
-                        " a.ITESCONDITION as[Condition],a.ITEMUSER as [User],a.ITESMANAGER as [Supervisor],a.ITESSTATUS as [Status], b.ITEMNUMBER, b.ITEMUNIVENTA as [Sell Unit] from ItemSpecial a, items b " +
+                        " a.ITESCONDITION as[Condition],a.ITEMUSER as [User],a.ITESMANAGER as [Supervisor],a.ITESSTATUS as [Status], b.ITEMNUMBER, b.ITEMUNIVENTA as [Sell Unit], a.ITESREFE as [ID] from ItemSpecial a, items b " +
                         " where (a.ITESITEM= @Item) and (a.ITESITEM = b.ITEMNUMBER) and " + "@StartDate >= a.ITESSTARTDATE  And " + "@StartDate <= a.ITESENDDATE ";
                 } else
                 {
                     // @StartDate is still added below. In this branch the query does not reference
                     // it.
                     tmpStr = "Select a.ITESITEM as [Item],a.ITESSTARTDATE as [Start Date],a.ITESENDDATE as [End Date],a.ITESDATE as [Date],a.ITESQTY as [Quantity] ,a.ITESPRICE as [Price],  " +
-                       " a.ITESCONDITION as[Condition],a.ITEMUSER as [User],a.ITESMANAGER as [Supervisor],a.ITESSTATUS as [Status], b.ITEMNUMBER, b.ITEMUNIVENTA as [Sell Unit] from ItemSpecial a, items b " +
+                       " a.ITESCONDITION as[Condition],a.ITEMUSER as [User],a.ITESMANAGER as [Supervisor],a.ITESSTATUS as [Status], b.ITEMNUMBER, b.ITEMUNIVENTA as [Sell Unit], a.ITESREFE as [ID] from ItemSpecial a, items b " +
                        " where (a.ITESITEM= @Item) and (a.ITESITEM = b.ITEMNUMBER)";
                 }
                 SqlDataAdapter dataadapter = new SqlDataAdapter(tmpStr,cn);             

@@ -80,9 +80,9 @@ namespace solutions
             param.Add("@pStatus", SqlDbType.Char, 0, "Status");
 
 
-            // This output parameter has no source column, so the new id is not copied into the
-            // row. It is only exposed through clsReturnItem.
-            SqlParameter pIDParameter = da.InsertCommand.Parameters.Add("@pIDReturn", SqlDbType.Int);
+            // The new id is copied into the row's ID column, which update and delete use as the key,
+            // and is also exposed through clsReturnItem.
+            SqlParameter pIDParameter = da.InsertCommand.Parameters.Add("@pIDReturn", SqlDbType.Int, 0, "ID");
             pIDParameter.Direction = ParameterDirection.Output;
 
             //pIDReturn means the record just entered.
@@ -92,7 +92,7 @@ namespace solutions
             //UPDATE Comand
             //********************************************
 
-            string strUpdate = "UPDATE [ItemSpecial] SET  ITESSTARTDATE=@pStartDate,ITESENDDATE=@pEndDate, ITESDATE=@pDate,ITESPRICE=@pPrice, ITESCONDITION=@pCondiction,ITESQTY=@pQuantity, ITEMUSER=@pUser, ITESMANAGER=@pManager,ITESSTATUS=@pStatus WHERE ITESITEM= @pItem";
+            string strUpdate = "UPDATE [ItemSpecial] SET  ITESSTARTDATE=@pStartDate,ITESENDDATE=@pEndDate, ITESDATE=@pDate,ITESPRICE=@pPrice, ITESCONDITION=@pCondiction,ITESQTY=@pQuantity, ITEMUSER=@pUser, ITESMANAGER=@pManager,ITESSTATUS=@pStatus WHERE ITESREFE = @pID";
             da.UpdateCommand = new SqlCommand(strUpdate, cn);
             /////////
             param = da.UpdateCommand.Parameters;
@@ -109,6 +109,7 @@ namespace solutions
             param.Add("@pUser", SqlDbType.Char, 0, "User");
             param.Add("@pManager", SqlDbType.Char, 0, "Supervisor");
             param.Add("@pStatus", SqlDbType.Char, 0, "Status");
+            param.Add("@pID", SqlDbType.Int, 0, "ID").SourceVersion = DataRowVersion.Original;
 
 
 
@@ -116,10 +117,10 @@ namespace solutions
             //Delete Comand
             //********************************************
 
-            string strSQLDelete = "Delete from ItemSpecial  WHERE ITESITEM = @pItem_Old";
+            string strSQLDelete = "Delete from ItemSpecial  WHERE ITESREFE = @pID_Old";
             da.DeleteCommand = new SqlCommand(strSQLDelete, cn);
             param = da.DeleteCommand.Parameters;
-            SqlParameter parameter = param.Add("@pItem_Old", SqlDbType.Char, 0, "Item");
+            SqlParameter parameter = param.Add("@pID_Old", SqlDbType.Int, 0, "ID");
             parameter.SourceVersion = DataRowVersion.Original;
 
 

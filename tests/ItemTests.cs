@@ -110,5 +110,39 @@ namespace solutions.Tests
                 Assert.Equal(45.5m, Convert.ToDecimal(TestSupport.Sql("SELECT SPECPRICE FROM SpecialHistory WHERE SPECITEM = @p0", item)));
             }
         }
+
+        [Fact]
+        public void ChangingAndDeletingOneSpecialOrHistoryRowLeavesTheOthers()
+        {
+            string item = NewKey("H");
+            TestSupport.Sql("INSERT INTO Items (ITEMNUMBER, ITEMDESCRI, ITEMUNICOMPRA, ITEMUNIVENTA, ITEMQUANTITY, ITEMQTYSELL, ITEMPRICE) VALUES (@p0, 'Varios', 'UND', 'UND', 1, 1, 50)", item);
+            using (fmrItem form = new fmrItem())
+            {
+                form.Show();
+                DataGridView grid = TestSupport.Find<DataGridView>(form, "gridItems");
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => Equals(r.Cells["ITEMNUMBER"].Value, item)).Cells[0];
+                Button add = TestSupport.Find<Button>(form, "btnNuevoEspecial"), save = TestSupport.Find<Button>(form, "btnGuardarEspeciales");
+                foreach (int price in new[] { 40, 30, 20 })
+                {
+                    add.PerformClick();
+                    DataRow row = Grid(form, "gridSpecial").Rows.Cast<DataRow>().Last();
+                    row["Start Date"] = DateTime.Today; row["End Date"] = DateTime.Today.AddDays(7);
+                    row["Quantity"] = price / 10; row["Price"] = price; row["Condition"] = 1;
+                }
+                Assert.Equal(0, TestSupport.ClosingMessageBoxes(() => save.PerformClick()));
+                DataRow[] specials = Grid(form, "gridSpecial").Rows.Cast<DataRow>().OrderBy(r => Convert.ToDecimal(r["Price"])).ToArray();
+                specials[0]["Price"] = 25;
+                specials[1].Delete();
+                Assert.Equal(0, TestSupport.ClosingMessageBoxes(() => save.PerformClick()));
+                Assert.Equal(new[] { 25m, 40m }, Grid(form, "gridSpecial").Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r["Price"])).OrderBy(p => p));
+            }
+            clsItemSpecialHistory history = new clsItemSpecialHistory(item);
+            DataRow[] rows = history.getSpecialHistoryTable().Rows.Cast<DataRow>().OrderBy(r => Convert.ToDecimal(r["Price"])).ToArray();
+            Assert.Equal(new[] { 20m, 25m, 30m, 40m }, rows.Select(r => Convert.ToDecimal(r["Price"])));
+            rows[0]["Price"] = 15;
+            rows[1].Delete();
+            history.updateSpecialHistory(rows[0].Table);
+            Assert.Equal(new[] { 15m, 30m, 40m }, history.getSpecialHistoryTable().Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r["Price"])).OrderBy(p => p));
+        }
     }
 }
