@@ -37,167 +37,167 @@ namespace solutions
                     try
                     {
 
-                    SqlCommand cmdmssql = new SqlCommand("SP_Item_Update", cnnmssql);
+                        SqlCommand cmdmssql = new SqlCommand("SP_Item_Update", cnnmssql);
 
-                    cmdmssql.CommandType = CommandType.StoredProcedure;
+                        cmdmssql.CommandType = CommandType.StoredProcedure;
 
-                    // Calling ToString() on a null description throws a NullReferenceException.
-                    // The catch block turns that into the error string, so a null description
-                    // becomes an error message rather than an empty value.
-                    if (!String.IsNullOrEmpty(pITEMDESCRI.ToString()))
-                    {
-                        // With AddWithValue, the second argument is the parameter's initial value,
-                        // not its type. Assigning .Value afterwards replaces it, and ADO.NET then
-                        // infers the SQL type from the assigned CLR value.
-                        cmdmssql.Parameters.AddWithValue("@ITEMDESCRI", SqlDbType.VarChar).Value = pITEMDESCRI;
-                    }
-                    else
-                    {
-                        cmdmssql.Parameters.AddWithValue("@ITEMDESCRI", SqlDbType.VarChar).Value = "";
-                    }
+                        // Calling ToString() on a null description throws a NullReferenceException.
+                        // The catch block turns that into the error string, so a null description
+                        // becomes an error message rather than an empty value.
+                        if (!String.IsNullOrEmpty(pITEMDESCRI.ToString()))
+                        {
+                            // With AddWithValue, the second argument is the parameter's initial value,
+                            // not its type. Assigning .Value afterwards replaces it, and ADO.NET then
+                            // infers the SQL type from the assigned CLR value.
+                            cmdmssql.Parameters.AddWithValue("@ITEMDESCRI", SqlDbType.VarChar).Value = pITEMDESCRI;
+                        }
+                        else
+                        {
+                            cmdmssql.Parameters.AddWithValue("@ITEMDESCRI", SqlDbType.VarChar).Value = "";
+                        }
 
-                        // The date is sent as it is and has no fallback. DateTime.MinValue is
-                        // outside the SQL datetime range and makes the call fail with the error
-                        // string.
-                        cmdmssql.Parameters.AddWithValue("@ITEMDATE", SqlDbType.DateTime).Value = pITEMDATE;
+                            // The date is sent as it is and has no fallback. DateTime.MinValue is
+                            // outside the SQL datetime range and makes the call fail with the error
+                            // string.
+                            cmdmssql.Parameters.AddWithValue("@ITEMDATE", SqlDbType.DateTime).Value = pITEMDATE;
 
-                    // A decimal's ToString() always returns some text, so for the numeric
-                    // parameters the value passed in is what gets sent.
-                    if (!String.IsNullOrEmpty(pITEMQUANTITY.ToString()))
-                    {
-                        cmdmssql.Parameters.AddWithValue("@ITEMQUANTITY", SqlDbType.Decimal).Value = pITEMQUANTITY;
-                    }
-                    else
-                    {
-                        cmdmssql.Parameters.AddWithValue("@ITEMQUANTITY", SqlDbType.Decimal).Value = 0;
-                    }
+                        // A decimal's ToString() always returns some text, so for the numeric
+                        // parameters the value passed in is what gets sent.
+                        if (!String.IsNullOrEmpty(pITEMQUANTITY.ToString()))
+                        {
+                            cmdmssql.Parameters.AddWithValue("@ITEMQUANTITY", SqlDbType.Decimal).Value = pITEMQUANTITY;
+                        }
+                        else
+                        {
+                            cmdmssql.Parameters.AddWithValue("@ITEMQUANTITY", SqlDbType.Decimal).Value = 0;
+                        }
 
-                    if (!String.IsNullOrEmpty(pITEMMANAPRICE.ToString()))
-                    {
-                        cmdmssql.Parameters.AddWithValue("@ITEMMANAPRICE", SqlDbType.Decimal).Value = pITEMMANAPRICE;
-                    }
-                    else
-                    {
-                        cmdmssql.Parameters.AddWithValue("@ITEMMANAPRICE", SqlDbType.Decimal).Value = 0;
-                    }
+                        if (!String.IsNullOrEmpty(pITEMMANAPRICE.ToString()))
+                        {
+                            cmdmssql.Parameters.AddWithValue("@ITEMMANAPRICE", SqlDbType.Decimal).Value = pITEMMANAPRICE;
+                        }
+                        else
+                        {
+                            cmdmssql.Parameters.AddWithValue("@ITEMMANAPRICE", SqlDbType.Decimal).Value = 0;
+                        }
 
-                    if (!String.IsNullOrEmpty(pITEMQTYSELL.ToString()))
-                    {
-                        cmdmssql.Parameters.AddWithValue("@ITEMQTYSELL", SqlDbType.Decimal).Value = pITEMQTYSELL;
-                    }
-                    else
-                    {
-                        cmdmssql.Parameters.AddWithValue("@ITEMQTYSELL", SqlDbType.Decimal).Value = 0;
-                    }
+                        if (!String.IsNullOrEmpty(pITEMQTYSELL.ToString()))
+                        {
+                            cmdmssql.Parameters.AddWithValue("@ITEMQTYSELL", SqlDbType.Decimal).Value = pITEMQTYSELL;
+                        }
+                        else
+                        {
+                            cmdmssql.Parameters.AddWithValue("@ITEMQTYSELL", SqlDbType.Decimal).Value = 0;
+                        }
 
-                    if (!String.IsNullOrEmpty(pITEMPRICE.ToString()))
-                    {
-                        cmdmssql.Parameters.AddWithValue("@ITEMPRICE", SqlDbType.Decimal).Value = pITEMPRICE;
-                    }
-                    else
-                    {
-                        cmdmssql.Parameters.AddWithValue("@ITEMPRICE", SqlDbType.Decimal).Value = 0;
-                    }
+                        if (!String.IsNullOrEmpty(pITEMPRICE.ToString()))
+                        {
+                            cmdmssql.Parameters.AddWithValue("@ITEMPRICE", SqlDbType.Decimal).Value = pITEMPRICE;
+                        }
+                        else
+                        {
+                            cmdmssql.Parameters.AddWithValue("@ITEMPRICE", SqlDbType.Decimal).Value = 0;
+                        }
 
               
-                    if (!String.IsNullOrEmpty(pITEMCATALOG.ToString()))
-                    {
-                        // The CLR value is an int, so ADO.NET infers the type from it. The BigInt
-                        // argument only acts as the initial value before .Value is assigned.
-                        cmdmssql.Parameters.AddWithValue("@ITEMCATALOG", SqlDbType.BigInt).Value = pITEMCATALOG;
-                    }
-                    else
-                    {
-                        cmdmssql.Parameters.AddWithValue("@ITEMCATALOG", SqlDbType.BigInt).Value = 0;
-                    }
+                        if (!String.IsNullOrEmpty(pITEMCATALOG.ToString()))
+                        {
+                            // The CLR value is an int, so ADO.NET infers the type from it. The BigInt
+                            // argument only acts as the initial value before .Value is assigned.
+                            cmdmssql.Parameters.AddWithValue("@ITEMCATALOG", SqlDbType.BigInt).Value = pITEMCATALOG;
+                        }
+                        else
+                        {
+                            cmdmssql.Parameters.AddWithValue("@ITEMCATALOG", SqlDbType.BigInt).Value = 0;
+                        }
 
 
-                    if (!String.IsNullOrEmpty(pITEMUSER))
-                    {
-                        cmdmssql.Parameters.AddWithValue("@ITEMUSER", SqlDbType.VarChar).Value = pITEMUSER;
-                    }
-                    else
-                    {
-                        cmdmssql.Parameters.AddWithValue("@ITEMUSER", SqlDbType.VarChar).Value = "";
-                    }
+                        if (!String.IsNullOrEmpty(pITEMUSER))
+                        {
+                            cmdmssql.Parameters.AddWithValue("@ITEMUSER", SqlDbType.VarChar).Value = pITEMUSER;
+                        }
+                        else
+                        {
+                            cmdmssql.Parameters.AddWithValue("@ITEMUSER", SqlDbType.VarChar).Value = "";
+                        }
 
-                    if (!String.IsNullOrEmpty(pITEMREORDER.ToString()))
-                    {
-                        cmdmssql.Parameters.AddWithValue("@ITEMREORDER", SqlDbType.Decimal).Value = pITEMREORDER;
-                    }
-                    else
-                    {
-                        cmdmssql.Parameters.AddWithValue("@ITEMREORDER", SqlDbType.Decimal).Value = 0;
-                    }
+                        if (!String.IsNullOrEmpty(pITEMREORDER.ToString()))
+                        {
+                            cmdmssql.Parameters.AddWithValue("@ITEMREORDER", SqlDbType.Decimal).Value = pITEMREORDER;
+                        }
+                        else
+                        {
+                            cmdmssql.Parameters.AddWithValue("@ITEMREORDER", SqlDbType.Decimal).Value = 0;
+                        }
 
-                    // An empty or null item number is sent as "XXXXX", so the procedure receives a
-                    // fixed key instead of a blank one.
-                    if (!String.IsNullOrEmpty(pITEMNUMBER))
-                    {
-                        cmdmssql.Parameters.AddWithValue("@ITEMNUMBER", SqlDbType.VarChar).Value = pITEMNUMBER;
-                    }
-                    else
-                    {
-                        cmdmssql.Parameters.AddWithValue("@ITEMNUMBER", SqlDbType.VarChar).Value = "XXXXX";
-                    }
+                        // An empty or null item number is sent as "XXXXX", so the procedure receives a
+                        // fixed key instead of a blank one.
+                        if (!String.IsNullOrEmpty(pITEMNUMBER))
+                        {
+                            cmdmssql.Parameters.AddWithValue("@ITEMNUMBER", SqlDbType.VarChar).Value = pITEMNUMBER;
+                        }
+                        else
+                        {
+                            cmdmssql.Parameters.AddWithValue("@ITEMNUMBER", SqlDbType.VarChar).Value = "XXXXX";
+                        }
 
-                    if (!String.IsNullOrEmpty(pITEMCOSTO.ToString()))
-                    {
-                        cmdmssql.Parameters.AddWithValue("@ITEMCOSTO", SqlDbType.Decimal).Value = pITEMCOSTO;
-                    }
-                    else
-                    {
-                        cmdmssql.Parameters.AddWithValue("@ITEMCOSTO", SqlDbType.Decimal).Value = 0;
-                    }
+                        if (!String.IsNullOrEmpty(pITEMCOSTO.ToString()))
+                        {
+                            cmdmssql.Parameters.AddWithValue("@ITEMCOSTO", SqlDbType.Decimal).Value = pITEMCOSTO;
+                        }
+                        else
+                        {
+                            cmdmssql.Parameters.AddWithValue("@ITEMCOSTO", SqlDbType.Decimal).Value = 0;
+                        }
 
-                    if (!String.IsNullOrEmpty(pITEMECG))
-                    {
-                        cmdmssql.Parameters.AddWithValue("@ITEMECG", SqlDbType.VarChar).Value = pITEMECG;
-                    }
-                    else
-                    {
-                        cmdmssql.Parameters.AddWithValue("@ITEMECG", SqlDbType.VarChar).Value = "";
-                    }
+                        if (!String.IsNullOrEmpty(pITEMECG))
+                        {
+                            cmdmssql.Parameters.AddWithValue("@ITEMECG", SqlDbType.VarChar).Value = pITEMECG;
+                        }
+                        else
+                        {
+                            cmdmssql.Parameters.AddWithValue("@ITEMECG", SqlDbType.VarChar).Value = "";
+                        }
 
-                    if (!String.IsNullOrEmpty(pITEMUBICA))
-                    {
-                        cmdmssql.Parameters.AddWithValue("@ITEMUBICA", SqlDbType.VarChar).Value = pITEMUBICA;
-                    }
-                    else
-                    {
-                        cmdmssql.Parameters.AddWithValue("@ITEMUBICA", SqlDbType.VarChar).Value = "";
-                    }
+                        if (!String.IsNullOrEmpty(pITEMUBICA))
+                        {
+                            cmdmssql.Parameters.AddWithValue("@ITEMUBICA", SqlDbType.VarChar).Value = pITEMUBICA;
+                        }
+                        else
+                        {
+                            cmdmssql.Parameters.AddWithValue("@ITEMUBICA", SqlDbType.VarChar).Value = "";
+                        }
 
-                    if (!String.IsNullOrEmpty(pITEMUNIVENTA))
-                    {
-                        cmdmssql.Parameters.AddWithValue("@ITEMUNIVENTA", SqlDbType.VarChar).Value = pITEMUNIVENTA;
-                    }
-                    else
-                    {
-                        cmdmssql.Parameters.AddWithValue("@ITEMUNIVENTA", SqlDbType.VarChar).Value = "";
-                    }
+                        if (!String.IsNullOrEmpty(pITEMUNIVENTA))
+                        {
+                            cmdmssql.Parameters.AddWithValue("@ITEMUNIVENTA", SqlDbType.VarChar).Value = pITEMUNIVENTA;
+                        }
+                        else
+                        {
+                            cmdmssql.Parameters.AddWithValue("@ITEMUNIVENTA", SqlDbType.VarChar).Value = "";
+                        }
 
-                    if (!String.IsNullOrEmpty(pITEMUNICOMPRA))
-                    {
-                        cmdmssql.Parameters.AddWithValue("@ITEMUNICOMPRA", SqlDbType.VarChar).Value = pITEMUNICOMPRA;
-                    }
-                    else
-                    {
-                        cmdmssql.Parameters.AddWithValue("@ITEMUNICOMPRA", SqlDbType.VarChar).Value = "";
-                    }
+                        if (!String.IsNullOrEmpty(pITEMUNICOMPRA))
+                        {
+                            cmdmssql.Parameters.AddWithValue("@ITEMUNICOMPRA", SqlDbType.VarChar).Value = pITEMUNICOMPRA;
+                        }
+                        else
+                        {
+                            cmdmssql.Parameters.AddWithValue("@ITEMUNICOMPRA", SqlDbType.VarChar).Value = "";
+                        }
 
-                    if (!String.IsNullOrEmpty(pITEMTIPO))
-                    {
-                        cmdmssql.Parameters.AddWithValue("@ITEMTIPO", SqlDbType.VarChar).Value = pITEMTIPO;
-                    }
-                    else
-                    {
-                        cmdmssql.Parameters.AddWithValue("@ITEMTIPO", SqlDbType.VarChar).Value = "";
-                    }
+                        if (!String.IsNullOrEmpty(pITEMTIPO))
+                        {
+                            cmdmssql.Parameters.AddWithValue("@ITEMTIPO", SqlDbType.VarChar).Value = pITEMTIPO;
+                        }
+                        else
+                        {
+                            cmdmssql.Parameters.AddWithValue("@ITEMTIPO", SqlDbType.VarChar).Value = "";
+                        }
 
-                    // The row count that ExecuteNonQuery returns is not checked. An update that
-                    // matches no item still reaches the success return.
-                    cmdmssql.ExecuteNonQuery();
+                        // The row count that ExecuteNonQuery returns is not checked. An update that
+                        // matches no item still reaches the success return.
+                        cmdmssql.ExecuteNonQuery();
                     }
                     finally { cnnmssql.Close(); }
                 }
@@ -239,156 +239,156 @@ namespace solutions
                     try
                     {
 
-                    SqlCommand cmdmssql = new SqlCommand("SP_Item_Insert", cnnmssql);
+                        SqlCommand cmdmssql = new SqlCommand("SP_Item_Insert", cnnmssql);
 
-                    cmdmssql.CommandType = CommandType.StoredProcedure;
+                        cmdmssql.CommandType = CommandType.StoredProcedure;
 
-                    // A null description throws here, and the catch block returns that as the
-                    // error string.
-                    if (!String.IsNullOrEmpty(pITEMDESCRI.ToString()))
-                    {
-                        cmdmssql.Parameters.AddWithValue("@ITEMDESCRI", SqlDbType.VarChar).Value = pITEMDESCRI;
-                    }
-                    else
-                    {
-                        cmdmssql.Parameters.AddWithValue("@ITEMDESCRI", SqlDbType.VarChar).Value = "";
-                    }
+                        // A null description throws here, and the catch block returns that as the
+                        // error string.
+                        if (!String.IsNullOrEmpty(pITEMDESCRI.ToString()))
+                        {
+                            cmdmssql.Parameters.AddWithValue("@ITEMDESCRI", SqlDbType.VarChar).Value = pITEMDESCRI;
+                        }
+                        else
+                        {
+                            cmdmssql.Parameters.AddWithValue("@ITEMDESCRI", SqlDbType.VarChar).Value = "";
+                        }
 
-                        cmdmssql.Parameters.AddWithValue("@ITEMDATE", SqlDbType.DateTime).Value = pITEMDATE;
+                            cmdmssql.Parameters.AddWithValue("@ITEMDATE", SqlDbType.DateTime).Value = pITEMDATE;
 
-                    if (!String.IsNullOrEmpty(pITEMQUANTITY.ToString()))
-                    {
-                        cmdmssql.Parameters.AddWithValue("@ITEMQUANTITY", SqlDbType.Decimal).Value = pITEMQUANTITY;
-                    }
-                    else
-                    {
-                        cmdmssql.Parameters.AddWithValue("@ITEMQUANTITY", SqlDbType.Decimal).Value = 0;
-                    }
+                        if (!String.IsNullOrEmpty(pITEMQUANTITY.ToString()))
+                        {
+                            cmdmssql.Parameters.AddWithValue("@ITEMQUANTITY", SqlDbType.Decimal).Value = pITEMQUANTITY;
+                        }
+                        else
+                        {
+                            cmdmssql.Parameters.AddWithValue("@ITEMQUANTITY", SqlDbType.Decimal).Value = 0;
+                        }
 
-                    if (!String.IsNullOrEmpty(pITEMMANAPRICE.ToString()))
-                    {
-                        cmdmssql.Parameters.AddWithValue("@ITEMMANAPRICE", SqlDbType.Decimal).Value = pITEMMANAPRICE;
-                    }
-                    else
-                    {
-                        cmdmssql.Parameters.AddWithValue("@ITEMMANAPRICE", SqlDbType.Decimal).Value = 0;
-                    }
+                        if (!String.IsNullOrEmpty(pITEMMANAPRICE.ToString()))
+                        {
+                            cmdmssql.Parameters.AddWithValue("@ITEMMANAPRICE", SqlDbType.Decimal).Value = pITEMMANAPRICE;
+                        }
+                        else
+                        {
+                            cmdmssql.Parameters.AddWithValue("@ITEMMANAPRICE", SqlDbType.Decimal).Value = 0;
+                        }
 
-                    if (!String.IsNullOrEmpty(pITEMQTYSELL.ToString()))
-                    {
-                        cmdmssql.Parameters.AddWithValue("@ITEMQTYSELL", SqlDbType.Decimal).Value = pITEMQTYSELL;
-                    }
-                    else
-                    {
-                        cmdmssql.Parameters.AddWithValue("@ITEMQTYSELL", SqlDbType.Decimal).Value = 0;
-                    }
+                        if (!String.IsNullOrEmpty(pITEMQTYSELL.ToString()))
+                        {
+                            cmdmssql.Parameters.AddWithValue("@ITEMQTYSELL", SqlDbType.Decimal).Value = pITEMQTYSELL;
+                        }
+                        else
+                        {
+                            cmdmssql.Parameters.AddWithValue("@ITEMQTYSELL", SqlDbType.Decimal).Value = 0;
+                        }
 
-                    if (!String.IsNullOrEmpty(pITEMPRICE.ToString()))
-                    {
-                        cmdmssql.Parameters.AddWithValue("@ITEMPRICE", SqlDbType.Decimal).Value = pITEMPRICE;
-                    }
-                    else
-                    {
-                        cmdmssql.Parameters.AddWithValue("@ITEMPRICE", SqlDbType.Decimal).Value = 0;
-                    }
-
-
-                    if (!String.IsNullOrEmpty(pITEMCATALOG.ToString()))
-                    {
-                        cmdmssql.Parameters.AddWithValue("@ITEMCATALOG", SqlDbType.BigInt).Value = pITEMCATALOG;
-                    }
-                    else
-                    {
-                        cmdmssql.Parameters.AddWithValue("@ITEMCATALOG", SqlDbType.BigInt).Value = 0;
-                    }
+                        if (!String.IsNullOrEmpty(pITEMPRICE.ToString()))
+                        {
+                            cmdmssql.Parameters.AddWithValue("@ITEMPRICE", SqlDbType.Decimal).Value = pITEMPRICE;
+                        }
+                        else
+                        {
+                            cmdmssql.Parameters.AddWithValue("@ITEMPRICE", SqlDbType.Decimal).Value = 0;
+                        }
 
 
-                    if (!String.IsNullOrEmpty(pITEMUSER))
-                    {
-                        cmdmssql.Parameters.AddWithValue("@ITEMUSER", SqlDbType.VarChar).Value = pITEMUSER;
-                    }
-                    else
-                    {
-                        cmdmssql.Parameters.AddWithValue("@ITEMUSER", SqlDbType.VarChar).Value = "";
-                    }
+                        if (!String.IsNullOrEmpty(pITEMCATALOG.ToString()))
+                        {
+                            cmdmssql.Parameters.AddWithValue("@ITEMCATALOG", SqlDbType.BigInt).Value = pITEMCATALOG;
+                        }
+                        else
+                        {
+                            cmdmssql.Parameters.AddWithValue("@ITEMCATALOG", SqlDbType.BigInt).Value = 0;
+                        }
 
-                    if (!String.IsNullOrEmpty(pITEMREORDER.ToString()))
-                    {
-                        cmdmssql.Parameters.AddWithValue("@ITEMREORDER", SqlDbType.Decimal).Value = pITEMREORDER;
-                    }
-                    else
-                    {
-                        cmdmssql.Parameters.AddWithValue("@ITEMREORDER", SqlDbType.Decimal).Value = 0;
-                    }
 
-                    if (!String.IsNullOrEmpty(pITEMNUMBER))
-                    {
-                        cmdmssql.Parameters.AddWithValue("@ITEMNUMBER", SqlDbType.VarChar).Value = pITEMNUMBER;
-                    }
-                    else
-                    {
-                        // Inserts with an empty or null item number use the fixed key "XXXXX".
-                        // Repeated inserts like that all target the same key.
-                        cmdmssql.Parameters.AddWithValue("@ITEMNUMBER", SqlDbType.VarChar).Value = "XXXXX";
-                    }
+                        if (!String.IsNullOrEmpty(pITEMUSER))
+                        {
+                            cmdmssql.Parameters.AddWithValue("@ITEMUSER", SqlDbType.VarChar).Value = pITEMUSER;
+                        }
+                        else
+                        {
+                            cmdmssql.Parameters.AddWithValue("@ITEMUSER", SqlDbType.VarChar).Value = "";
+                        }
 
-                    if (!String.IsNullOrEmpty(pITEMCOSTO.ToString()))
-                    {
-                        cmdmssql.Parameters.AddWithValue("@ITEMCOSTO", SqlDbType.Decimal).Value = pITEMCOSTO;
-                    }
-                    else
-                    {
-                        cmdmssql.Parameters.AddWithValue("@ITEMCOSTO", SqlDbType.Decimal).Value = 0;
-                    }
+                        if (!String.IsNullOrEmpty(pITEMREORDER.ToString()))
+                        {
+                            cmdmssql.Parameters.AddWithValue("@ITEMREORDER", SqlDbType.Decimal).Value = pITEMREORDER;
+                        }
+                        else
+                        {
+                            cmdmssql.Parameters.AddWithValue("@ITEMREORDER", SqlDbType.Decimal).Value = 0;
+                        }
 
-                    if (!String.IsNullOrEmpty(pITEMECG))
-                    {
-                        cmdmssql.Parameters.AddWithValue("@ITEMECG", SqlDbType.VarChar).Value = pITEMECG;
-                    }
-                    else
-                    {
-                        cmdmssql.Parameters.AddWithValue("@ITEMECG", SqlDbType.VarChar).Value = "";
-                    }
+                        if (!String.IsNullOrEmpty(pITEMNUMBER))
+                        {
+                            cmdmssql.Parameters.AddWithValue("@ITEMNUMBER", SqlDbType.VarChar).Value = pITEMNUMBER;
+                        }
+                        else
+                        {
+                            // Inserts with an empty or null item number use the fixed key "XXXXX".
+                            // Repeated inserts like that all target the same key.
+                            cmdmssql.Parameters.AddWithValue("@ITEMNUMBER", SqlDbType.VarChar).Value = "XXXXX";
+                        }
 
-                    if (!String.IsNullOrEmpty(pITEMUBICA))
-                    {
-                        cmdmssql.Parameters.AddWithValue("@ITEMUBICA", SqlDbType.VarChar).Value = pITEMUBICA;
-                    }
-                    else
-                    {
-                        cmdmssql.Parameters.AddWithValue("@ITEMUBICA", SqlDbType.VarChar).Value = "";
-                    }
+                        if (!String.IsNullOrEmpty(pITEMCOSTO.ToString()))
+                        {
+                            cmdmssql.Parameters.AddWithValue("@ITEMCOSTO", SqlDbType.Decimal).Value = pITEMCOSTO;
+                        }
+                        else
+                        {
+                            cmdmssql.Parameters.AddWithValue("@ITEMCOSTO", SqlDbType.Decimal).Value = 0;
+                        }
 
-                    if (!String.IsNullOrEmpty(pITEMUNIVENTA))
-                    {
-                        cmdmssql.Parameters.AddWithValue("@ITEMUNIVENTA", SqlDbType.VarChar).Value = pITEMUNIVENTA;
-                    }
-                    else
-                    {
-                        cmdmssql.Parameters.AddWithValue("@ITEMUNIVENTA", SqlDbType.VarChar).Value = "";
-                    }
+                        if (!String.IsNullOrEmpty(pITEMECG))
+                        {
+                            cmdmssql.Parameters.AddWithValue("@ITEMECG", SqlDbType.VarChar).Value = pITEMECG;
+                        }
+                        else
+                        {
+                            cmdmssql.Parameters.AddWithValue("@ITEMECG", SqlDbType.VarChar).Value = "";
+                        }
 
-                    if (!String.IsNullOrEmpty(pITEMUNICOMPRA))
-                    {
-                        cmdmssql.Parameters.AddWithValue("@ITEMUNICOMPRA", SqlDbType.VarChar).Value = pITEMUNICOMPRA;
-                    }
-                    else
-                    {
-                        cmdmssql.Parameters.AddWithValue("@ITEMUNICOMPRA", SqlDbType.VarChar).Value = "";
-                    }
+                        if (!String.IsNullOrEmpty(pITEMUBICA))
+                        {
+                            cmdmssql.Parameters.AddWithValue("@ITEMUBICA", SqlDbType.VarChar).Value = pITEMUBICA;
+                        }
+                        else
+                        {
+                            cmdmssql.Parameters.AddWithValue("@ITEMUBICA", SqlDbType.VarChar).Value = "";
+                        }
 
-                    if (!String.IsNullOrEmpty(pITEMTIPO))
-                    {
-                        cmdmssql.Parameters.AddWithValue("@ITEMTIPO", SqlDbType.VarChar).Value = pITEMTIPO;
-                    }
-                    else
-                    {
-                        cmdmssql.Parameters.AddWithValue("@ITEMTIPO", SqlDbType.VarChar).Value = "";
-                    }
+                        if (!String.IsNullOrEmpty(pITEMUNIVENTA))
+                        {
+                            cmdmssql.Parameters.AddWithValue("@ITEMUNIVENTA", SqlDbType.VarChar).Value = pITEMUNIVENTA;
+                        }
+                        else
+                        {
+                            cmdmssql.Parameters.AddWithValue("@ITEMUNIVENTA", SqlDbType.VarChar).Value = "";
+                        }
 
-                    // Any constraint or duplicate-key error raised by the procedure comes back as
-                    // an exception and is returned in the error message below.
-                    cmdmssql.ExecuteNonQuery();
+                        if (!String.IsNullOrEmpty(pITEMUNICOMPRA))
+                        {
+                            cmdmssql.Parameters.AddWithValue("@ITEMUNICOMPRA", SqlDbType.VarChar).Value = pITEMUNICOMPRA;
+                        }
+                        else
+                        {
+                            cmdmssql.Parameters.AddWithValue("@ITEMUNICOMPRA", SqlDbType.VarChar).Value = "";
+                        }
+
+                        if (!String.IsNullOrEmpty(pITEMTIPO))
+                        {
+                            cmdmssql.Parameters.AddWithValue("@ITEMTIPO", SqlDbType.VarChar).Value = pITEMTIPO;
+                        }
+                        else
+                        {
+                            cmdmssql.Parameters.AddWithValue("@ITEMTIPO", SqlDbType.VarChar).Value = "";
+                        }
+
+                        // Any constraint or duplicate-key error raised by the procedure comes back as
+                        // an exception and is returned in the error message below.
+                        cmdmssql.ExecuteNonQuery();
                     }
                     finally { cnnmssql.Close(); }
                 }
@@ -424,19 +424,19 @@ namespace solutions
                     try
                     {
 
-                    SqlCommand cmdmssql = new SqlCommand("SP_Item_Delete", cnnmssql);
+                        SqlCommand cmdmssql = new SqlCommand("SP_Item_Delete", cnnmssql);
 
-                    cmdmssql.CommandType = CommandType.StoredProcedure;
+                        cmdmssql.CommandType = CommandType.StoredProcedure;
 
                 
-                    // There is no empty-value substitution here, unlike insert and update. An
-                    // empty string is sent as an empty item number.
-                    cmdmssql.Parameters.AddWithValue("@ITEMNUMBER", SqlDbType.VarChar).Value = pItemNumber;
+                        // There is no empty-value substitution here, unlike insert and update. An
+                        // empty string is sent as an empty item number.
+                        cmdmssql.Parameters.AddWithValue("@ITEMNUMBER", SqlDbType.VarChar).Value = pItemNumber;
 
                
-                    // The affected row count is ignored. Deleting a number that does not exist
-                    // still returns the success text.
-                    cmdmssql.ExecuteNonQuery();
+                        // The affected row count is ignored. Deleting a number that does not exist
+                        // still returns the success text.
+                        cmdmssql.ExecuteNonQuery();
                     }
                     finally { cnnmssql.Close(); }
                 }

@@ -79,22 +79,22 @@ namespace solutions
                 cnn.Open();
                 try
                 {
-                SqlCommand cmd = cnn.CreateCommand();
-                cmd.Parameters.Add(param);
-                cmd.CommandText = "SELECT * FROM CatalogDepartment WHERE CATAREFE = @Catalog";
+                    SqlCommand cmd = cnn.CreateCommand();
+                    cmd.Parameters.Add(param);
+                    cmd.CommandText = "SELECT * FROM CatalogDepartment WHERE CATAREFE = @Catalog";
 
-                SqlDataReader reader = cmd.ExecuteReader();
-                if (reader.Read())
-                {
-                    m_CATAREFE = Convert.ToInt64(reader["CATAREFE"]);
-                    m_CATADESCRI = reader["CATADESCRI"].ToString();
-                    m_CATADATE = Convert.ToDateTime(reader["CATADATE"]);
-                    m_CATAUSER = reader["CATAUSER"].ToString();
-                    m_CATACATEGORY = Convert.ToInt64(reader["CATACATEGORY"]);
-                    m_CATATAX = Convert.ToDouble(reader["CATATAX"]);
-                }
-                reader.Close();
-                cnn.Close();
+                    SqlDataReader reader = cmd.ExecuteReader();
+                    if (reader.Read())
+                    {
+                        m_CATAREFE = Convert.ToInt64(reader["CATAREFE"]);
+                        m_CATADESCRI = reader["CATADESCRI"].ToString();
+                        m_CATADATE = Convert.ToDateTime(reader["CATADATE"]);
+                        m_CATAUSER = reader["CATAUSER"].ToString();
+                        m_CATACATEGORY = Convert.ToInt64(reader["CATACATEGORY"]);
+                        m_CATATAX = Convert.ToDouble(reader["CATATAX"]);
+                    }
+                    reader.Close();
+                    cnn.Close();
                 }
                 finally { cnn.Close(); }
 
@@ -153,13 +153,13 @@ namespace solutions
                 cnn.Open();
                 try
                 {
-                cmd.CommandText = strSql;
-                if (cmd.ExecuteNonQuery() > 0)
-                    Update = true;
-                else
-                    Update = false;
+                    cmd.CommandText = strSql;
+                    if (cmd.ExecuteNonQuery() > 0)
+                        Update = true;
+                    else
+                        Update = false;
 
-                cnn.Close();
+                    cnn.Close();
                 }
                 finally { cnn.Close(); }
 
@@ -197,15 +197,15 @@ namespace solutions
                 cnn.Open();
                 try
                 {
-                string strSql = "INSERT INTO CatalogDepartment (CATADESCRI,CATADATE,CATAUSER,CATACATEGORY,CATATAX)VALUES(@Description,@Date , @User, '" + m_CATACATEGORY.ToString() + "', @Tax)";
+                    string strSql = "INSERT INTO CatalogDepartment (CATADESCRI,CATADATE,CATAUSER,CATACATEGORY,CATATAX)VALUES(@Description,@Date , @User, '" + m_CATACATEGORY.ToString() + "', @Tax)";
 
-                cmd.CommandText = strSql;
-                if (cmd.ExecuteNonQuery() > 0)
-                    insert = true;
-                else
-                    insert = false;
+                    cmd.CommandText = strSql;
+                    if (cmd.ExecuteNonQuery() > 0)
+                        insert = true;
+                    else
+                        insert = false;
 
-                cnn.Close();
+                    cnn.Close();
                 }
                 finally { cnn.Close(); }
 
@@ -234,14 +234,14 @@ namespace solutions
                 cnn.Open();
                 try
                 {
-                string strSql = "DELETE FROM CatalogDepartment WHERE CATAREFE = @Catalog ";
-                cmd.CommandText = strSql;
-                if (cmd.ExecuteNonQuery() > 0)
-                    delete = true;
-                else
-                    delete = false;
+                    string strSql = "DELETE FROM CatalogDepartment WHERE CATAREFE = @Catalog ";
+                    cmd.CommandText = strSql;
+                    if (cmd.ExecuteNonQuery() > 0)
+                        delete = true;
+                    else
+                        delete = false;
 
-                cnn.Close();
+                    cnn.Close();
                 }
                 finally { cnn.Close(); }
 

@@ -72,22 +72,22 @@ namespace solutions
                 cnn.Open();
                 try
                 {
-                SqlCommand cmd = cnn.CreateCommand();
-                cmd.Parameters.Add(param);
-                cmd.CommandText = "SELECT * FROM CategoryGroup WHERE CATEDESCRI=@pDescription";
+                    SqlCommand cmd = cnn.CreateCommand();
+                    cmd.Parameters.Add(param);
+                    cmd.CommandText = "SELECT * FROM CategoryGroup WHERE CATEDESCRI=@pDescription";
 
 
-                SqlDataReader reader = cmd.ExecuteReader();
-                // Only the first match is used when several rows share a description; if none
-                // match, m_CATEREFE keeps its prior value.
-                if (reader.Read())
-                {
-                    m_CATEREFE = Convert.ToInt32(reader["CATEREFE"]);
+                    SqlDataReader reader = cmd.ExecuteReader();
+                    // Only the first match is used when several rows share a description; if none
+                    // match, m_CATEREFE keeps its prior value.
+                    if (reader.Read())
+                    {
+                        m_CATEREFE = Convert.ToInt32(reader["CATEREFE"]);
                     
 
-                }
-                reader.Close();
-                cnn.Close();
+                    }
+                    reader.Close();
+                    cnn.Close();
                 }
                 finally { cnn.Close(); }
             }
@@ -114,21 +114,21 @@ namespace solutions
                 cnn.Open();
                 try
                 {
-                SqlCommand cmd = cnn.CreateCommand();
-                cmd.Parameters.Add(param);
-                cmd.CommandText = "SELECT * FROM CategoryGroup WHERE CATEREFE = @Category";
+                    SqlCommand cmd = cnn.CreateCommand();
+                    cmd.Parameters.Add(param);
+                    cmd.CommandText = "SELECT * FROM CategoryGroup WHERE CATEREFE = @Category";
 
-                SqlDataReader reader = cmd.ExecuteReader();
-                if (reader.Read())
-                {
-                    m_CATEREFE = Convert.ToInt32(reader["CATEREFE"]);                    
-                    m_CATEDESCRI = reader["CATEDESCRI"].ToString();
-                    m_CATEDATE = Convert.ToDateTime(reader["CATEDATE"]);
-                    m_CATEUSER = reader["CATEUSER"].ToString();
+                    SqlDataReader reader = cmd.ExecuteReader();
+                    if (reader.Read())
+                    {
+                        m_CATEREFE = Convert.ToInt32(reader["CATEREFE"]);                    
+                        m_CATEDESCRI = reader["CATEDESCRI"].ToString();
+                        m_CATEDATE = Convert.ToDateTime(reader["CATEDATE"]);
+                        m_CATEUSER = reader["CATEUSER"].ToString();
 
-                }
-                reader.Close();
-                cnn.Close();
+                    }
+                    reader.Close();
+                    cnn.Close();
                 }
                 finally { cnn.Close(); }
 
@@ -176,14 +176,14 @@ namespace solutions
                 cnn.Open();
                 try
                 {
-                string strSql = "UPDATE CategoryGroup SET  CATEDESCRI = @Description,CATEDATE= @Date " +
-                ",CATEUSER= @User WHERE CATEREFE = @Category";
-                cmd.CommandText = strSql;
-                if (cmd.ExecuteNonQuery() > 0)
-                    Update = true;
-                else
-                    Update = false;
-                cnn.Close();
+                    string strSql = "UPDATE CategoryGroup SET  CATEDESCRI = @Description,CATEDATE= @Date " +
+                    ",CATEUSER= @User WHERE CATEREFE = @Category";
+                    cmd.CommandText = strSql;
+                    if (cmd.ExecuteNonQuery() > 0)
+                        Update = true;
+                    else
+                        Update = false;
+                    cnn.Close();
                 }
                 finally { cnn.Close(); }
             }
@@ -225,13 +225,13 @@ namespace solutions
                 cnn.Open();
                 try
                 {
-                String strSql = "INSERT INTO CategoryGroup (CATEDESCRI,CATEDATE,CATEUSER)VALUES(@Description,@Date , @User)";
-                cmd.CommandText = strSql;
-                if (cmd.ExecuteNonQuery() > 0)
-                    insert = true;
-                else
-                    insert = false;
-                cnn.Close();
+                    String strSql = "INSERT INTO CategoryGroup (CATEDESCRI,CATEDATE,CATEUSER)VALUES(@Description,@Date , @User)";
+                    cmd.CommandText = strSql;
+                    if (cmd.ExecuteNonQuery() > 0)
+                        insert = true;
+                    else
+                        insert = false;
+                    cnn.Close();
                 }
                 finally { cnn.Close(); }
 
@@ -263,15 +263,15 @@ namespace solutions
                 cnn.Open();
                 try
                 {
-                string strSql = "DELETE FROM CategoryGroup WHERE CATEREFE = @Category ";
+                    string strSql = "DELETE FROM CategoryGroup WHERE CATEREFE = @Category ";
 
-                cmd.CommandText = strSql;
-                if (cmd.ExecuteNonQuery() > 0)
-                    delete = true;
-                else
-                    delete = false;
+                    cmd.CommandText = strSql;
+                    if (cmd.ExecuteNonQuery() > 0)
+                        delete = true;
+                    else
+                        delete = false;
 
-                cnn.Close();
+                    cnn.Close();
                 }
                 finally { cnn.Close(); }
 

@@ -51,15 +51,15 @@ namespace solutions
 				try
 				{
 
-				sqlCmd.CommandText			= cmdString;
-				// itemsAdded is false when no item matches ITEMNUMBER, and no error is raised in
-				// that case.
-				if (sqlCmd.ExecuteNonQuery() > 0)
-					m_add = true;
-				else
-					m_add = false;
+					sqlCmd.CommandText			= cmdString;
+					// itemsAdded is false when no item matches ITEMNUMBER, and no error is raised in
+					// that case.
+					if (sqlCmd.ExecuteNonQuery() > 0)
+						m_add = true;
+					else
+						m_add = false;
 
-				sqlclCnn.Close();		
+					sqlclCnn.Close();		
 				}
 				finally { sqlclCnn.Close(); }
             }

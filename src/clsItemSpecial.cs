@@ -164,56 +164,56 @@ namespace solutions
                 try
                 {
 
-                SqlCommand myCommand = cn.CreateCommand();
+                    SqlCommand myCommand = cn.CreateCommand();
 
                
-                // The bounds are inclusive on both ends. For example, a special from 1 March to 10
-                // March matches StartDate 1 March and 10 March.
-                if (mpassedDate)
-                {
-                    tmpStr = "Select a.ITESITEM as [Item],a.ITESSTARTDATE as [Start Date],a.ITESENDDATE as [End Date],a.ITESDATE as [Date],a.ITESQTY as [Quantity] ,a.ITESPRICE as [Price],  " +
-                        " a.ITESCONDITION as[Condition],a.ITEMUSER as [User],a.ITESMANAGER as [Supervisor],a.ITESSTATUS as [Status], b.ITEMNUMBER, b.ITEMUNIVENTA as [Sell Unit], a.ITESREFE as [ID] from ItemSpecial a, items b " +
-                        " where (a.ITESITEM= @Item) and (a.ITESITEM = b.ITEMNUMBER) and " + "@StartDate >= a.ITESSTARTDATE  And " + "@StartDate <= a.ITESENDDATE ";
-                } else
-                {
-                    // @StartDate is still added below. In this branch the query does not reference
-                    // it.
-                    tmpStr = "Select a.ITESITEM as [Item],a.ITESSTARTDATE as [Start Date],a.ITESENDDATE as [End Date],a.ITESDATE as [Date],a.ITESQTY as [Quantity] ,a.ITESPRICE as [Price],  " +
-                       " a.ITESCONDITION as[Condition],a.ITEMUSER as [User],a.ITESMANAGER as [Supervisor],a.ITESSTATUS as [Status], b.ITEMNUMBER, b.ITEMUNIVENTA as [Sell Unit], a.ITESREFE as [ID] from ItemSpecial a, items b " +
-                       " where (a.ITESITEM= @Item) and (a.ITESITEM = b.ITEMNUMBER)";
-                }
-                SqlDataAdapter dataadapter = new SqlDataAdapter(tmpStr,cn);             
-                dataadapter.SelectCommand.Parameters.AddWithValue("@Item", mItem ?? "");
-                dataadapter.SelectCommand.Parameters.AddWithValue("@StartDate", mStartDate);
-                // The table gets every matching row. The reader below only copies the first row
-                // into the fields.
-                dataadapter.Fill(ds);
-                m_rtTbl = ds.Tables["Table"];
-                myCommand.CommandText = tmpStr;
-                myCommand.Parameters.AddWithValue("@Item", mItem ?? "");
-                myCommand.Parameters.AddWithValue("@StartDate", mStartDate);
-                // The same query runs a second time, on the still-open connection, to fill the
-                // fields. Rows changed in between could make the table and the fields disagree.
-                SqlDataReader myReader = myCommand.ExecuteReader();
-                if (myReader.Read())
-                {
-                    mItem = myReader["Item"].ToString();                   
-                    // These overwrite the search dates with the matched row's own dates, so a
-                    // second call searches with the new StartDate.
-                    mStartDate = Convert.ToDateTime(myReader["Start Date"]); //their only returning one date!!!
-                    mEndDate = Convert.ToDateTime(myReader["End Date"]); //their only returning one date!!!
-                    mDate = Convert.ToDateTime(myReader["Date"]);
-                    mQuantity = Convert.ToDouble(myReader["Quantity"]);
-                    mPrice = Convert.ToDouble(myReader["Price"]);
-                    mCondition = Convert.ToDouble(myReader["Condition"]);
-                    mUser = myReader["User"].ToString();
-                    mManager = myReader["Supervisor"].ToString();
-                    mStatus = myReader["Status"].ToString();
-                    mUniventa = myReader["Sell Unit"].ToString();
-                    m_ItemFound = true;
-                }
-                myReader.Close();
-                cn.Close();
+                    // The bounds are inclusive on both ends. For example, a special from 1 March to 10
+                    // March matches StartDate 1 March and 10 March.
+                    if (mpassedDate)
+                    {
+                        tmpStr = "Select a.ITESITEM as [Item],a.ITESSTARTDATE as [Start Date],a.ITESENDDATE as [End Date],a.ITESDATE as [Date],a.ITESQTY as [Quantity] ,a.ITESPRICE as [Price],  " +
+                            " a.ITESCONDITION as[Condition],a.ITEMUSER as [User],a.ITESMANAGER as [Supervisor],a.ITESSTATUS as [Status], b.ITEMNUMBER, b.ITEMUNIVENTA as [Sell Unit], a.ITESREFE as [ID] from ItemSpecial a, items b " +
+                            " where (a.ITESITEM= @Item) and (a.ITESITEM = b.ITEMNUMBER) and " + "@StartDate >= a.ITESSTARTDATE  And " + "@StartDate <= a.ITESENDDATE ";
+                    } else
+                    {
+                        // @StartDate is still added below. In this branch the query does not reference
+                        // it.
+                        tmpStr = "Select a.ITESITEM as [Item],a.ITESSTARTDATE as [Start Date],a.ITESENDDATE as [End Date],a.ITESDATE as [Date],a.ITESQTY as [Quantity] ,a.ITESPRICE as [Price],  " +
+                           " a.ITESCONDITION as[Condition],a.ITEMUSER as [User],a.ITESMANAGER as [Supervisor],a.ITESSTATUS as [Status], b.ITEMNUMBER, b.ITEMUNIVENTA as [Sell Unit], a.ITESREFE as [ID] from ItemSpecial a, items b " +
+                           " where (a.ITESITEM= @Item) and (a.ITESITEM = b.ITEMNUMBER)";
+                    }
+                    SqlDataAdapter dataadapter = new SqlDataAdapter(tmpStr,cn);             
+                    dataadapter.SelectCommand.Parameters.AddWithValue("@Item", mItem ?? "");
+                    dataadapter.SelectCommand.Parameters.AddWithValue("@StartDate", mStartDate);
+                    // The table gets every matching row. The reader below only copies the first row
+                    // into the fields.
+                    dataadapter.Fill(ds);
+                    m_rtTbl = ds.Tables["Table"];
+                    myCommand.CommandText = tmpStr;
+                    myCommand.Parameters.AddWithValue("@Item", mItem ?? "");
+                    myCommand.Parameters.AddWithValue("@StartDate", mStartDate);
+                    // The same query runs a second time, on the still-open connection, to fill the
+                    // fields. Rows changed in between could make the table and the fields disagree.
+                    SqlDataReader myReader = myCommand.ExecuteReader();
+                    if (myReader.Read())
+                    {
+                        mItem = myReader["Item"].ToString();                   
+                        // These overwrite the search dates with the matched row's own dates, so a
+                        // second call searches with the new StartDate.
+                        mStartDate = Convert.ToDateTime(myReader["Start Date"]); //their only returning one date!!!
+                        mEndDate = Convert.ToDateTime(myReader["End Date"]); //their only returning one date!!!
+                        mDate = Convert.ToDateTime(myReader["Date"]);
+                        mQuantity = Convert.ToDouble(myReader["Quantity"]);
+                        mPrice = Convert.ToDouble(myReader["Price"]);
+                        mCondition = Convert.ToDouble(myReader["Condition"]);
+                        mUser = myReader["User"].ToString();
+                        mManager = myReader["Supervisor"].ToString();
+                        mStatus = myReader["Status"].ToString();
+                        mUniventa = myReader["Sell Unit"].ToString();
+                        m_ItemFound = true;
+                    }
+                    myReader.Close();
+                    cn.Close();
                 }
                 finally { cn.Close(); }
   

@@ -189,19 +189,19 @@ namespace solutions
                 try
                 {
 
-                //create the SQL to select the data
-                string strSql ="SELECT a.ITEMNUMBER,a.ITEMDESCRI,a.ITEMDATE,a.ITEMUSER,a.ITEMUNICOMPRA,  a.ITEMUNIVENTA,a.ITEMQUANTITY,a.ITEMQTYSELL,a.ITEMPRICE,a.ITEMCATALOG,a.ITEMUBICA ,a.ITEMECG  " +
-                    " FROM Items a ";
+                    //create the SQL to select the data
+                    string strSql ="SELECT a.ITEMNUMBER,a.ITEMDESCRI,a.ITEMDATE,a.ITEMUSER,a.ITEMUNICOMPRA,  a.ITEMUNIVENTA,a.ITEMQUANTITY,a.ITEMQTYSELL,a.ITEMPRICE,a.ITEMCATALOG,a.ITEMUBICA ,a.ITEMECG  " +
+                        " FROM Items a ";
 
 
-                //Create the dataAdapter firts
-                mDa = new SqlDataAdapter(strSql, cn);
-                DataSet tmpData = new DataSet();
-                 // A DataSet filled without a table name names its first table "Table", which is
-                 // why the lookup below uses that name.
-                 mDa.Fill(tmpData);
-                 mTbl = tmpData.Tables["Table"];
-                 cn.Close();
+                    //Create the dataAdapter firts
+                    mDa = new SqlDataAdapter(strSql, cn);
+                    DataSet tmpData = new DataSet();
+                     // A DataSet filled without a table name names its first table "Table", which is
+                     // why the lookup below uses that name.
+                     mDa.Fill(tmpData);
+                     mTbl = tmpData.Tables["Table"];
+                     cn.Close();
                 }
                 finally { cn.Close(); }
             }
@@ -242,51 +242,51 @@ namespace solutions
                 try
                 {
 
-                //create the SQL to select the data
-                string strSql = "SELECT a.ITEMNUMBER,a.ITEMDESCRI,a.ITEMDATE,a.ITEMUSER,a.ITEMUNICOMPRA,  a.ITEMUNIVENTA,a.ITEMQUANTITY,a.ITEMQTYSELL,a.ITEMPRICE,a.ITEMCATALOG,a.ITEMUBICA ,a.ITEMECG  " +
-                    " FROM Items a WHERE ITEMNUMBER = @Item";
+                    //create the SQL to select the data
+                    string strSql = "SELECT a.ITEMNUMBER,a.ITEMDESCRI,a.ITEMDATE,a.ITEMUSER,a.ITEMUNICOMPRA,  a.ITEMUNIVENTA,a.ITEMQUANTITY,a.ITEMQTYSELL,a.ITEMPRICE,a.ITEMCATALOG,a.ITEMUBICA ,a.ITEMECG  " +
+                        " FROM Items a WHERE ITEMNUMBER = @Item";
                
-                mDa = new SqlDataAdapter(strSql, cn);//
-                mDa.SelectCommand.Parameters.Add(param);
+                    mDa = new SqlDataAdapter(strSql, cn);//
+                    mDa.SelectCommand.Parameters.Add(param);
 
-                // Loads the matching Items row into mTbl even when the item has no matching
-                // department. The reader below can still find nothing in that case.
-                mDa.Fill(tmpds); ;
-                mTbl = tmpds.Tables["Table"];
+                    // Loads the matching Items row into mTbl even when the item has no matching
+                    // department. The reader below can still find nothing in that case.
+                    mDa.Fill(tmpds); ;
+                    mTbl = tmpds.Tables["Table"];
 
-               // This query is an inner join, so an item whose ITEMCATALOG has no
-               // CatalogDepartment row is reported as not found, and no fields are filled.
-               strSql = "SELECT a.ITEMNUMBER,a.ITEMDESCRI,a.ITEMDATE,a.ITEMUSER,a.ITEMUNICOMPRA,  a.ITEMUNIVENTA,a.ITEMQUANTITY,a.ITEMQTYSELL,a.ITEMPRICE,a.ITEMCATALOG,a.ITEMUBICA ,a.ITEMECG,b.CATATAX  " +
-                    " FROM Items a, CatalogDepartment b WHERE a.ITEMNUMBER = @Item and a.ITEMCATALOG = b.CATAREFE";
-                SqlCommand myCommand = new SqlCommand(strSql, cn);
-                myCommand.Parameters.AddWithValue("@Item", mFindItem);
-                SqlDataReader myReader = myCommand.ExecuteReader();
-                // Only the first joined row is read. If several department rows share a CATAREFE,
-                // the rest are ignored.
-                if (myReader.Read())
-                {
-                    rtn = true;
-                    m_ITEMDESCRI = myReader["ITEMDESCRI"].ToString();
+                   // This query is an inner join, so an item whose ITEMCATALOG has no
+                   // CatalogDepartment row is reported as not found, and no fields are filled.
+                   strSql = "SELECT a.ITEMNUMBER,a.ITEMDESCRI,a.ITEMDATE,a.ITEMUSER,a.ITEMUNICOMPRA,  a.ITEMUNIVENTA,a.ITEMQUANTITY,a.ITEMQTYSELL,a.ITEMPRICE,a.ITEMCATALOG,a.ITEMUBICA ,a.ITEMECG,b.CATATAX  " +
+                        " FROM Items a, CatalogDepartment b WHERE a.ITEMNUMBER = @Item and a.ITEMCATALOG = b.CATAREFE";
+                    SqlCommand myCommand = new SqlCommand(strSql, cn);
+                    myCommand.Parameters.AddWithValue("@Item", mFindItem);
+                    SqlDataReader myReader = myCommand.ExecuteReader();
+                    // Only the first joined row is read. If several department rows share a CATAREFE,
+                    // the rest are ignored.
+                    if (myReader.Read())
+                    {
+                        rtn = true;
+                        m_ITEMDESCRI = myReader["ITEMDESCRI"].ToString();
                     
-                    // Null numeric columns are skipped, so the field keeps its earlier value
-                    // instead of being reset to 0.
-                    if (myReader["ITEMPRICE"] != DBNull.Value)
-                        m_ITEMPRICE = Convert.ToDecimal(myReader["ITEMPRICE"]);
+                        // Null numeric columns are skipped, so the field keeps its earlier value
+                        // instead of being reset to 0.
+                        if (myReader["ITEMPRICE"] != DBNull.Value)
+                            m_ITEMPRICE = Convert.ToDecimal(myReader["ITEMPRICE"]);
 
-                    if (myReader["CATATAX"] != DBNull.Value)
-                        m_CATATAX = Convert.ToDecimal( myReader["CATATAX"]);
+                        if (myReader["CATATAX"] != DBNull.Value)
+                            m_CATATAX = Convert.ToDecimal( myReader["CATATAX"]);
 
-                    if (myReader["ITEMQTYSELL"] != DBNull.Value)
-                        m_ITEMQTYSELL = Convert.ToDecimal(myReader["ITEMQTYSELL"]);
+                        if (myReader["ITEMQTYSELL"] != DBNull.Value)
+                            m_ITEMQTYSELL = Convert.ToDecimal(myReader["ITEMQTYSELL"]);
 
-                    if(myReader["ITEMQUANTITY"]!= DBNull.Value)
-                    m_ITEMQUANTITY = Convert.ToDecimal(myReader["ITEMQUANTITY"]);
-                    m_ITEMUBICA = myReader["ITEMUBICA"].ToString();
-                    m_ITEMECG = myReader["ITEMECG"].ToString();
+                        if(myReader["ITEMQUANTITY"]!= DBNull.Value)
+                        m_ITEMQUANTITY = Convert.ToDecimal(myReader["ITEMQUANTITY"]);
+                        m_ITEMUBICA = myReader["ITEMUBICA"].ToString();
+                        m_ITEMECG = myReader["ITEMECG"].ToString();
                     
-                }
-                myReader.Close();                
-                cn.Close();
+                    }
+                    myReader.Close();                
+                    cn.Close();
                 }
                 finally { cn.Close(); }
 
@@ -311,15 +311,15 @@ namespace solutions
             try
             {
 
-            string strSql = "Update Items SET ITEMQUANTITY  = (ITEMQUANTITY + @Quantity)  Where ITEMNUMBER = @Item";
-            SqlCommand cmd = new SqlCommand(strSql, cn);
-            cmd.Parameters.AddWithValue("@Quantity", pQuantitytoUpdate);
-            // A null item is sent as an empty string, because a null parameter value would not be
-            // sent at all and the command would fail.
-            cmd.Parameters.AddWithValue("@Item", pItemToUpdate ?? "");
+                string strSql = "Update Items SET ITEMQUANTITY  = (ITEMQUANTITY + @Quantity)  Where ITEMNUMBER = @Item";
+                SqlCommand cmd = new SqlCommand(strSql, cn);
+                cmd.Parameters.AddWithValue("@Quantity", pQuantitytoUpdate);
+                // A null item is sent as an empty string, because a null parameter value would not be
+                // sent at all and the command would fail.
+                cmd.Parameters.AddWithValue("@Item", pItemToUpdate ?? "");
 
-            cmd.ExecuteNonQuery();
-            cn.Close();           
+                cmd.ExecuteNonQuery();
+                cn.Close();           
             }
             finally { cn.Close(); }
         }

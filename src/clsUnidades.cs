@@ -35,18 +35,18 @@ namespace solutions
             {
 
 
-            SqlCommand objCmd = objConn.CreateCommand();
+                SqlCommand objCmd = objConn.CreateCommand();
 
-            objCmd.CommandText = "Select * from unidades where UNIUNIDAD= @unidad";
-            // Null unidadReci is sent as an empty string.
-            objCmd.Parameters.AddWithValue("@unidad", m_unidadReci ?? "");
-            SqlDataReader dr = objCmd.ExecuteReader();
-            if (dr.Read())
-            {
-                Unidad = dr["UNIUNIDAD"].ToString();
-                getDataItems = true;
-            }
-            objConn.Close();
+                objCmd.CommandText = "Select * from unidades where UNIUNIDAD= @unidad";
+                // Null unidadReci is sent as an empty string.
+                objCmd.Parameters.AddWithValue("@unidad", m_unidadReci ?? "");
+                SqlDataReader dr = objCmd.ExecuteReader();
+                if (dr.Read())
+                {
+                    Unidad = dr["UNIUNIDAD"].ToString();
+                    getDataItems = true;
+                }
+                objConn.Close();
             }
             finally { objConn.Close(); }
             return getDataItems;
