@@ -49,7 +49,6 @@ namespace solutions
 
         private static bool unidadExists(object unidad)
         {
-            // A fresh object per check: clsUnidades keeps its result once it is true.
             clsUnidades uni = new clsUnidades();
             uni.unidadReci = unidad.ToString();
             return uni.getUnidad();
